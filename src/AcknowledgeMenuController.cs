@@ -1,0 +1,24 @@
+using System.Collections;
+using Torrimex.Navsuite.Common;
+using Torrimex.Navsuite.Common.UI;
+using TorrimexUtils;
+
+namespace Torrimex.Navsuite.UI
+{
+	public class AcknowledgeMenuController : ApplicationDialogMenuSubController
+	{
+        public AcknowledgeMenuController(Theme currentTheme)
+			: base(currentTheme)
+		{
+		}
+
+		public override SoftKeyMenu GetDialogMenu( ArrayList delegates, string dialogKey )
+		{
+			// The single Ok button uses handler index 0 and is placed at the theme's acknowledge
+			// location, not in the next slot.
+			AddActionButton( "MainPanel", "btnOk", "Ok", (string)null, (MultiChangedEventHandler)delegates[0], (MultiClickedEventHandler)null, false,
+				_currentTheme.GetLocation( ThemeLocation.AcknowledgeButton ), true );
+			return _menu;
+		}
+	}
+}

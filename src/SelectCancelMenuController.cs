@@ -1,0 +1,24 @@
+using System.Collections;
+using Torrimex.Navsuite.Common;
+using Torrimex.Navsuite.Common.UI;
+using TorrimexUtils;
+
+namespace Torrimex.Navsuite.UI
+{
+	public class SelectCancelMenuController : ApplicationDialogMenuSubController
+	{
+        public SelectCancelMenuController(Theme currentTheme)
+			: base(currentTheme)
+		{
+		}
+
+		public override SoftKeyMenu GetDialogMenu( ArrayList delegates, string dialogKey )
+		{
+			// Select passes no dialog key, while Return passes dialogKey so the cancel button is
+			// tied to this dialog.
+			base.AddActionButton( "MainPanel", "btnOk", "Select", (string)null, (MultiChangedEventHandler)delegates[1], (MultiClickedEventHandler)null, 0, false );
+			base.AddActionButton( "MainPanel", "btnCancel", "Return", dialogKey, (MultiChangedEventHandler)delegates[0], (MultiClickedEventHandler)null, true, true );
+			return _menu;
+		}
+	}
+}
