@@ -76,7 +76,7 @@ namespace Torrimex.Navsuite.UI
 
       // The buttons must exist before they are added, so SetupButtons has to run first.
       for (int i = 0; i < _buttons.GetLength(0); i++)
-        _menu.AddButton("MainPanel", _buttons[i], (MultiButton.MultiChangedEventHandler)delegates[0], Point.Empty);
+        _menu.AddButton("MainPanel", _buttons[i], (MultiChangedEventHandler)delegates[0], Point.Empty);
 
       _menu.CurrentTheme = _currentTheme;
       _menu.UsesFocusManager = false;

@@ -21,13 +21,13 @@ namespace Torrimex.Navsuite.UI
     /// </summary>
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
-      AddActionButton("MainPanel", "btnRemoveWaypoint", "Remove|Waypoint", null, (MultiButton.MultiChangedEventHandler)delegates[1], null, false);
-      AddActionButton("MainPanel", "btnAddWptFromList", "Add|Waypoint|From List", null, (MultiButton.MultiChangedEventHandler)delegates[2], null, false);
-      AddActionButton("MainPanel", "btnMoveUp", "Move|Up", null, (MultiButton.MultiChangedEventHandler)delegates[3], null, false);
-      AddActionButton("MainPanel", "btnMoveDown", "Move|Down", null, (MultiButton.MultiChangedEventHandler)delegates[4], null, false);
-      AddActionButton("MainPanel", "btnWaypointDetails", "Waypoint|Details", null, (MultiButton.MultiChangedEventHandler)delegates[5], null, false);
-      AddActionButton("MainPanel", "btnFollowNow", "Follow|Now", null, (MultiButton.MultiChangedEventHandler)delegates[6], null, false);
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddActionButton("MainPanel", "btnRemoveWaypoint", "Remove|Waypoint", null, (MultiChangedEventHandler)delegates[1], null, false);
+      AddActionButton("MainPanel", "btnAddWptFromList", "Add|Waypoint|From List", null, (MultiChangedEventHandler)delegates[2], null, false);
+      AddActionButton("MainPanel", "btnMoveUp", "Move|Up", null, (MultiChangedEventHandler)delegates[3], null, false);
+      AddActionButton("MainPanel", "btnMoveDown", "Move|Down", null, (MultiChangedEventHandler)delegates[4], null, false);
+      AddActionButton("MainPanel", "btnWaypointDetails", "Waypoint|Details", null, (MultiChangedEventHandler)delegates[5], null, false);
+      AddActionButton("MainPanel", "btnFollowNow", "Follow|Now", null, (MultiChangedEventHandler)delegates[6], null, false);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Torrimex.Navsuite.Common;
 using Torrimex.Navsuite.Common.UI;
 using Torrimex.Navsuite.SharedLocalModules;
-using Torrimex.Navsuite.PageDataController;
 using Torrimex.Toolkit.LanguageTranslation;
-using Torrimex.Navsuite.ServerCommon;
 
 namespace Torrimex.Navsuite.UI
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Torrimex.Navsuite.Common.UI;
-using Torrimex.Navsuite.Display;
 using Torrimex.Toolkit.LanguageTranslation;
 
 namespace Torrimex.Navsuite.UI

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Configuration;
 using Torrimex.Navsuite.Common.UI;
-using Common;
 using Torrimex.Navsuite.ServerStatusTracking;
-using SharedLocalModules;
 
 
 namespace Torrimex.Navsuite.UI

@@ -23,10 +23,10 @@ namespace Torrimex.Navsuite.UI
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
       AddActionButton("MainPanel", "btnDeletePanel",
-        "Delete", string.Empty, (MultiButton.MultiChangedEventHandler)delegates[1], null, false);
+        "Delete", string.Empty, (MultiChangedEventHandler)delegates[1], null, false);
 
       base.AddActionButton("MainPanel", "btnCancel",
-        "Cancel", string.Empty, (MultiButton.MultiChangedEventHandler)delegates[0], null, true, true);
+        "Cancel", string.Empty, (MultiChangedEventHandler)delegates[0], null, true, true);
       return _menu;
     }
 

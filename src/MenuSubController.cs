@@ -4,16 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Torrimex.Navsuite.Common.UI;
-using Torrimex.Toolkit.Execution.Utility;
+using ButtonState = Torrimex.Navsuite.Common.UI.ButtonState;
 using Torrimex.Toolkit.LanguageTranslation;
-using Torrimex.Toolkit.Mml.Xml;
-using PageData.Retrieval;
 
 
-using Torrimex.Navsuite.Common.PageData;
 using Torrimex.Navsuite.Common.UnitConversion;
-using ServerCommon.PageCore;
-using ServerCommon.RemoteAccess.Client;
 
 namespace Torrimex.Navsuite.UI
 {
@@ -237,6 +232,26 @@ namespace Torrimex.Navsuite.UI
 				return s + '|';
 		}
 
+		protected void AddActionButton(string panelName, string buttonName, string buttonText, string buttonDomainData, MultiChangedEventHandler stateChangedDelegate)
+		{
+			AddActionButton(panelName, buttonName, buttonText, buttonDomainData, stateChangedDelegate, null, false);
+		}
+
+		protected void AddActionButton(string panelName, string buttonName, string buttonText, string buttonDomainData, MultiChangedEventHandler stateChangedDelegate, MultiClickedEventHandler buttonClickedDelegate)
+		{
+			AddActionButton(panelName, buttonName, buttonText, buttonDomainData, stateChangedDelegate, buttonClickedDelegate, false);
+		}
+
+		protected void AddActionButton(string panelName, string buttonName, string buttonText, string buttonDomainData, MultiChangedEventHandler stateChangedDelegate, bool isReturn)
+		{
+			AddActionButton(panelName, buttonName, buttonText, buttonDomainData, stateChangedDelegate, null, isReturn);
+		}
+
+		protected void AddActionButton(string panelName, string buttonName, string buttonText, string buttonDomainData, MultiChangedEventHandler stateChangedDelegate, MultiClickedEventHandler buttonClickedDelegate, int buttonIndex)
+		{
+			AddActionButton(panelName, buttonName, buttonText, buttonDomainData, stateChangedDelegate, buttonClickedDelegate, buttonIndex, false);
+		}
+
 		/// <summary>
 		/// Places the button at the panel's next free slot. Because that point is passed as an
 		/// override, HasManualLocation is set whenever the slot is not Point.Empty.
@@ -309,6 +324,11 @@ namespace Torrimex.Navsuite.UI
 			_menu.AddButton(panelName, btn);
 		}
 
+		protected void AddToggleButton(string panelName, string buttonName, string buttonText, MenuTextDomainDataPair[] childData, MultiChangedEventHandler stateChangedDelegate)
+		{
+			AddToggleButton(panelName, buttonName, buttonText, childData, stateChangedDelegate, null);
+		}
+
 		protected void AddToggleButton(string panelName, string buttonName, string buttonText, MenuTextDomainDataPair[] childData, MultiChangedEventHandler stateChangedDelegate, MultiClickedEventHandler buttonClickedDelegate)
 		{
             AddToggleButton(panelName, buttonName, buttonText, childData, stateChangedDelegate, buttonClickedDelegate, null);
@@ -372,6 +392,11 @@ namespace Torrimex.Navsuite.UI
 
 			_menu.AddButton(panelName, btn, null, this.GetNextButtonLocation(panelName));
 			
+		}
+
+		protected void AddValueButton(string panelName, string buttonName, string buttonText, MenuTextDomainDataPair[] childData, MultiChangedEventHandler stateChangedDelegate)
+		{
+			AddValueButton(panelName, buttonName, buttonText, childData, stateChangedDelegate, null);
 		}
 
 		protected void AddValueButton(string panelName, string buttonName, string buttonText, MenuTextDomainDataPair[] childData,
@@ -525,6 +550,19 @@ namespace Torrimex.Navsuite.UI
                 upDownOKClickedDelegate, 1, false, false, null, null, true);
 		}
 
+		/// <summary>
+		/// Shows its value; hold and acceleration are off and there is no held handler.
+		/// </summary>
+		protected void AddUpDownButton(string panelName, string buttonName, string buttonText, string upDownTitle,
+			string upButtonText, string downButtonText, bool reverse,
+			MultiChangedEventHandler stateChangedDelegate, MultiClickedEventHandler buttonClickedDelegate, EventHandler upDownCancelClickedDelegate,
+			EventHandler upDownOKClickedDelegate, int maxAccelerationFactor)
+		{
+			this.AddUpDownButton(panelName, buttonName, buttonText, upDownTitle, upButtonText, downButtonText, reverse,
+				stateChangedDelegate, buttonClickedDelegate, upDownCancelClickedDelegate,
+				upDownOKClickedDelegate, maxAccelerationFactor, false, false, null, null, true);
+		}
+
         /// <summary>
         /// The up and down captions are translated like the main caption. The reverse flag goes
         /// into SliderReverseScale.
@@ -576,6 +614,11 @@ namespace Torrimex.Navsuite.UI
 			_menu.AddButton(panelName, btn);
 		}
 
+		protected void AddOnOffButton(string panelName, string buttonName, string buttonText, MultiChangedEventHandler stateChangedDelegate)
+		{
+			this.AddOnOffButton(panelName, buttonName, buttonText, stateChangedDelegate, null);
+		}
+
 		/// <summary>
 		/// An on/off button is a toggle whose children are MenuTextDomainDataPair.OnOffPair.
 		/// </summary>
@@ -596,6 +639,11 @@ namespace Torrimex.Navsuite.UI
         {
             this.AddToggleButton(panelName, buttonName, buttonText, MenuTextDomainDataPair.OnOffPair, stateChangedDelegate, buttonClickedDelegate, settingID, isRadio);
         }
+
+		protected void AddReturnButton(string panelName, string buttonName, string buttonText, MultiChangedEventHandler stateChangedDelegate)
+		{
+			AddReturnButton(panelName, buttonName, buttonText, stateChangedDelegate, null);
+		}
 
 		/// <summary>
 		/// The return button always sits at the theme's return slot and has no domain data.

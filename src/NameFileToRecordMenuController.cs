@@ -24,11 +24,11 @@ namespace Torrimex.Navsuite.UI
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
       AddActionButton("MainPanel", "btnOK",
-        "Ok", string.Empty, (MultiButton.MultiChangedEventHandler)delegates[0], null, false);
+        "Ok", string.Empty, (MultiChangedEventHandler)delegates[0], null, false);
 
       // Cancel uses the base overload with two extra flags that OK does not pass.
       base.AddActionButton("MainPanel", "btnCancel",
-        "Cancel", String.Empty, (MultiButton.MultiChangedEventHandler)delegates[1], null, true, true);
+        "Cancel", String.Empty, (MultiChangedEventHandler)delegates[1], null, true, true);
 
       return _menu;
     }

@@ -20,8 +20,8 @@ namespace Torrimex.Navsuite.UI
     /// </summary>
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
-      AddActionButton("MainPanel", "btnPhotos", "Photos", null, (MultiButton.MultiChangedEventHandler)delegates[1], null, false);
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddActionButton("MainPanel", "btnPhotos", "Photos", null, (MultiChangedEventHandler)delegates[1], null, false);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
       return _menu;
     }
   }

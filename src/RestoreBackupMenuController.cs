@@ -1,7 +1,6 @@
 using System.Collections;
 
 using Torrimex.Navsuite.Common.UI;
-using Torrimex.Navsuite.Configuration;
 using Torrimex.Toolkit.LanguageTranslation;
 
 namespace Torrimex.Navsuite.UI

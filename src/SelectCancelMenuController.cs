@@ -1,7 +1,6 @@
 using System.Collections;
 using Torrimex.Navsuite.Common;
 using Torrimex.Navsuite.Common.UI;
-using TorrimexUtils;
 
 namespace Torrimex.Navsuite.UI
 {

@@ -3,7 +3,6 @@ using System.Collections;
 
 using Torrimex.Navsuite.Common.UI;
 using Torrimex.Navsuite.Common.UnitConversion;
-using Torrimex.Navsuite.Display;
 using Torrimex.Toolkit.LanguageTranslation;
 
 namespace Torrimex.Navsuite.UI

@@ -23,17 +23,17 @@ namespace Torrimex.Navsuite.UI
     {
       _menu.AddPanel("MainPanel");
 
-      AddActionButton("MainPanel", "btnOverlays", "Weather|Overlays", string.Empty, (MultiButton.MultiChangedEventHandler)delegates[2], null, false);
+      AddActionButton("MainPanel", "btnOverlays", "Weather|Overlays", string.Empty, (MultiChangedEventHandler)delegates[2], null, false);
 
       // Opacity is a 0 to 100 percent slider with step 1, and the value-changed handler is passed
       // only in the first of its two slots.
-      AddSliderButton("MainPanel", "btnOpacity", "Opacity|", "Opacity", 0, 0.0f, 100.0f, 10, 1, 10, "%", false, (MultiButton.MultiChangedEventHandler)delegates[3], (MultiButton.MultiClickedEventHandler)delegates[4], (SoftKeyTypeKeyBoard.ValueChangedEventHandler)delegates[5], null, (EventHandler)delegates[6], (EventHandler)delegates[7], 10);
+      AddSliderButton("MainPanel", "btnOpacity", "Opacity|", "Opacity", 0, 0.0f, 100.0f, 10, 1, 10, "%", false, (MultiChangedEventHandler)delegates[3], (MultiClickedEventHandler)delegates[4], (ValueChangedEventHandler)delegates[5], null, (EventHandler)delegates[6], (EventHandler)delegates[7], 10);
 
-      AddOnOffButton("MainPanel", "btnShowPalette", "Show|Palette|", (MultiButton.MultiChangedEventHandler)delegates[8], null);
+      AddOnOffButton("MainPanel", "btnShowPalette", "Show|Palette|", (MultiChangedEventHandler)delegates[8], null);
 
-      AddOnOffButton("MainPanel", "btnShowMapArea", "Show|Map Area|", (MultiButton.MultiChangedEventHandler)delegates[9], null);
+      AddOnOffButton("MainPanel", "btnShowMapArea", "Show|Map Area|", (MultiChangedEventHandler)delegates[9], null);
 
-      AddActionButton("MainPanel", "btnGoOverlaySettingsPanel", "Overlay|Settings", string.Empty, (MultiButton.MultiChangedEventHandler)delegates[10], null, false);
+      AddActionButton("MainPanel", "btnGoOverlaySettingsPanel", "Overlay|Settings", string.Empty, (MultiChangedEventHandler)delegates[10], null, false);
 
       MenuTextDomainDataPair[] weatherQuickCombo = new MenuTextDomainDataPair[]
       {
@@ -43,20 +43,20 @@ namespace Torrimex.Navsuite.UI
         new MenuTextDomainDataPair("WeatherQuickCombo4"),
         new MenuTextDomainDataPair("WeatherQuickCombo5") };
 
-      AddToggleButton("MainPanel", "btnWeatherQuickCombos", "WeatherQuickCombos|", weatherQuickCombo, (MultiButton.MultiChangedEventHandler)delegates[16], null);
+      AddToggleButton("MainPanel", "btnWeatherQuickCombos", "WeatherQuickCombos|", weatherQuickCombo, (MultiChangedEventHandler)delegates[16], null);
 
       // These sub-panels are only created here; nothing in this method switches to them.
       _menu.AddPanel("BarometricalOverlaySettingsPanel");
-      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowFront", "Show|Front|", (MultiButton.MultiChangedEventHandler)delegates[12], null);
-      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowIsoBar", "Show|Isobar|", (MultiButton.MultiChangedEventHandler)delegates[13], null);
-      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowPressureCentre", "Show|Pressure Centre|", (MultiButton.MultiChangedEventHandler)delegates[14], null);
-      AddReturnButton("BarometricalOverlaySettingsPanel", "btnOverlaySettingsPanelReturn", "Return", (MultiButton.MultiChangedEventHandler)delegates[11], null);
+      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowFront", "Show|Front|", (MultiChangedEventHandler)delegates[12], null);
+      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowIsoBar", "Show|Isobar|", (MultiChangedEventHandler)delegates[13], null);
+      AddOnOffButton("BarometricalOverlaySettingsPanel", "btnShowPressureCentre", "Show|Pressure Centre|", (MultiChangedEventHandler)delegates[14], null);
+      AddReturnButton("BarometricalOverlaySettingsPanel", "btnOverlaySettingsPanelReturn", "Return", (MultiChangedEventHandler)delegates[11], null);
 
       _menu.AddPanel("StormAttributesOverlaySettingsPanel");
-      AddOnOffButton("StormAttributesOverlaySettingsPanel", "btnShowDetails", "Show|Details|", (MultiButton.MultiChangedEventHandler)delegates[15], null);
+      AddOnOffButton("StormAttributesOverlaySettingsPanel", "btnShowDetails", "Show|Details|", (MultiChangedEventHandler)delegates[15], null);
       // This reuses the button name from the barometric panel, which is allowed because it is on a
       // different panel.
-      AddReturnButton("StormAttributesOverlaySettingsPanel", "btnOverlaySettingsPanelReturn", "Return", (MultiButton.MultiChangedEventHandler)delegates[11], null);
+      AddReturnButton("StormAttributesOverlaySettingsPanel", "btnOverlaySettingsPanelReturn", "Return", (MultiChangedEventHandler)delegates[11], null);
 
       return _menu;
     }
@@ -75,7 +75,7 @@ namespace Torrimex.Navsuite.UI
         menuTextData[i] = new MenuTextDomainDataPair(value, value);
       }
 
-      AddValueButton(panel, button, text, menuTextData, (MultiButton.MultiChangedEventHandler)deleg, null);
+      AddValueButton(panel, button, text, menuTextData, (MultiChangedEventHandler)deleg, null);
     }
   }
 }

@@ -31,14 +31,14 @@ namespace Torrimex.Navsuite.UI
 
       // The trailing bar in the label leaves an empty line below the text, which appears to be
       // where the current toggle value is shown.
-      AddToggleButton("MainPanel", "btnDisplayTrack", "Display On|Chart|", yesNoPair, (MultiButton.MultiChangedEventHandler)delegates[1], null);
-      AddActionButton("MainPanel", "btnRenameTrack", "Rename|Track", null, (MultiButton.MultiChangedEventHandler)delegates[2], null, false);
-      AddToggleButton("MainPanel", "btnShowDirection", "Arrows|", yesNoPair, (MultiButton.MultiChangedEventHandler)delegates[3], null);
-      AddActionButton("MainPanel", "btnDeleteTrack", "Delete|Track", null, (MultiButton.MultiChangedEventHandler)delegates[4], null, false);
-      AddActionButton("MainPanel", "btnStartTrack", "Start|New|Track", null, (MultiButton.MultiChangedEventHandler)delegates[5], null, false);
+      AddToggleButton("MainPanel", "btnDisplayTrack", "Display On|Chart|", yesNoPair, (MultiChangedEventHandler)delegates[1], null);
+      AddActionButton("MainPanel", "btnRenameTrack", "Rename|Track", null, (MultiChangedEventHandler)delegates[2], null, false);
+      AddToggleButton("MainPanel", "btnShowDirection", "Arrows|", yesNoPair, (MultiChangedEventHandler)delegates[3], null);
+      AddActionButton("MainPanel", "btnDeleteTrack", "Delete|Track", null, (MultiChangedEventHandler)delegates[4], null, false);
+      AddActionButton("MainPanel", "btnStartTrack", "Start|New|Track", null, (MultiChangedEventHandler)delegates[5], null, false);
 
       // The return button is added after the panel's buttons, so it always comes last in the menu.
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }
@@ -55,10 +55,10 @@ namespace Torrimex.Navsuite.UI
 
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
-      AddActionButton("MainPanel", "btnToday", "Today", null, (MultiButton.MultiChangedEventHandler)delegates[1], null, false);
-      AddActionButton("MainPanel", "btnNextDay", "Next|Day", null, (MultiButton.MultiChangedEventHandler)delegates[2], null, false);
-      AddActionButton("MainPanel", "btnPrevDay", "Previous|Day", null, (MultiButton.MultiChangedEventHandler)delegates[3], null, false);
-      AddActionButton("MainPanel", "btnSelectDate", "Select|Date", null, (MultiButton.MultiChangedEventHandler)delegates[4], null, false);
+      AddActionButton("MainPanel", "btnToday", "Today", null, (MultiChangedEventHandler)delegates[1], null, false);
+      AddActionButton("MainPanel", "btnNextDay", "Next|Day", null, (MultiChangedEventHandler)delegates[2], null, false);
+      AddActionButton("MainPanel", "btnPrevDay", "Previous|Day", null, (MultiChangedEventHandler)delegates[3], null, false);
+      AddActionButton("MainPanel", "btnSelectDate", "Select|Date", null, (MultiChangedEventHandler)delegates[4], null, false);
 
       // Both pairs carry explicit domain data, so the handler receives "On" for UTC and "Off" for
       // local time rather than the display text.
@@ -68,9 +68,9 @@ namespace Torrimex.Navsuite.UI
         new MenuTextDomainDataPair("LocalTime","Off")
       };
 
-      AddToggleButton("MainPanel", "btnUtc", "UTC/Local", toggleValues, (MultiButton.MultiChangedEventHandler)delegates[5], null);
+      AddToggleButton("MainPanel", "btnUtc", "UTC/Local", toggleValues, (MultiChangedEventHandler)delegates[5], null);
 
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }
@@ -92,9 +92,9 @@ namespace Torrimex.Navsuite.UI
     /// </summary>
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
-      AddActionButton("MainPanel", "btnDelete", "Delete", "", (MultiButton.MultiChangedEventHandler)delegates[1], null, false);
+      AddActionButton("MainPanel", "btnDelete", "Delete", "", (MultiChangedEventHandler)delegates[1], null, false);
 
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }
@@ -117,24 +117,24 @@ namespace Torrimex.Navsuite.UI
       // The range runs from 0 to 100 in steps of 1, with 10 passed for both the default and the
       // large step.
       AddSliderButton("MainPanel", "btnMinValue", "Min", "Min", 0,
-                      0f, 100f, 10f, 1f, 10f, String.Empty, false, null, (MultiButton.MultiClickedEventHandler)delegates[7], (SoftKeyTypeKeyBoard.ValueChangedEventHandler)delegates[6],
-                      (SoftKeyTypeKeyBoard.ValueChangedEventHandler)delegates[6],
+                      0f, 100f, 10f, 1f, 10f, String.Empty, false, null, (MultiClickedEventHandler)delegates[7], (ValueChangedEventHandler)delegates[6],
+                      (ValueChangedEventHandler)delegates[6],
                       (EventHandler)delegates[8], null, 10);
 
       AddSliderButton("MainPanel", "btnMaxValue", "Max", "Max", 0,
-                      0f, 100f, 10f, 1f, 10f, String.Empty, false, null, (MultiButton.MultiClickedEventHandler)delegates[4],
-                      (SoftKeyTypeKeyBoard.ValueChangedEventHandler)delegates[2],
-                      (SoftKeyTypeKeyBoard.ValueChangedEventHandler)delegates[2],
+                      0f, 100f, 10f, 1f, 10f, String.Empty, false, null, (MultiClickedEventHandler)delegates[4],
+                      (ValueChangedEventHandler)delegates[2],
+                      (ValueChangedEventHandler)delegates[2],
                       (EventHandler)delegates[5], null, 10);
 
-      AddOnOffButton("MainPanel", "btnDisplayUnits", "Units", (MultiButton.MultiChangedEventHandler)delegates[3], null);
+      AddOnOffButton("MainPanel", "btnDisplayUnits", "Units", (MultiChangedEventHandler)delegates[3], null);
 
       // This overload takes an extra 5 that the other action buttons do not pass.
-      base.AddActionButton("MainPanel", "btnSelect", "Next", String.Empty, (MultiButton.MultiChangedEventHandler)delegates[0], null, 5, false);
+      base.AddActionButton("MainPanel", "btnSelect", "Next", String.Empty, (MultiChangedEventHandler)delegates[0], null, 5, false);
 
       // This dialog uses a plain return button labelled Cancel instead of AddDialogReturnButton,
       // so dialogKey is never used.
-      AddReturnButton("MainPanel", "btnReturn", "Cancel", (MultiButton.MultiChangedEventHandler)delegates[1], null);
+      AddReturnButton("MainPanel", "btnReturn", "Cancel", (MultiChangedEventHandler)delegates[1], null);
 
 
       return _menu;
@@ -158,12 +158,12 @@ namespace Torrimex.Navsuite.UI
         new MenuTextDomainDataPair("Genre")
       };
 
-      AddValueButton("MainPanel", "btnViewBy", "View By", viewByList, (MultiButton.MultiChangedEventHandler)delegates[1], null);
-      AddActionButton("MainPanel", "btnDelete", "Delete", "", (MultiButton.MultiChangedEventHandler)delegates[2], null, false);
+      AddValueButton("MainPanel", "btnViewBy", "View By", viewByList, (MultiChangedEventHandler)delegates[1], null);
+      AddActionButton("MainPanel", "btnDelete", "Delete", "", (MultiChangedEventHandler)delegates[2], null, false);
 
-      AddActionButton("MainPanel", "btnEditArt", "Edit|Cover|Art", "", (MultiButton.MultiChangedEventHandler)delegates[3], null, false);
+      AddActionButton("MainPanel", "btnEditArt", "Edit|Cover|Art", "", (MultiChangedEventHandler)delegates[3], null, false);
     
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }
@@ -179,9 +179,9 @@ namespace Torrimex.Navsuite.UI
     public override SoftKeyMenu GetDialogMenu(ArrayList delegates, string dialogKey)
     {
       MenuTextDomainDataPair[] yesNoPair = MenuTextDomainDataPair.YesNoPair;
-      AddToggleButton("MainPanel", "btnOverlayEnabled", "Overlay|Enabled|", yesNoPair, (MultiButton.MultiChangedEventHandler)delegates[1], null);
+      AddToggleButton("MainPanel", "btnOverlayEnabled", "Overlay|Enabled|", yesNoPair, (MultiChangedEventHandler)delegates[1], null);
 
-      AddDialogReturnButton((MultiButton.MultiChangedEventHandler)delegates[0], dialogKey);
+      AddDialogReturnButton((MultiChangedEventHandler)delegates[0], dialogKey);
 
       return _menu;
     }
