@@ -128,7 +128,7 @@ namespace Torrimex.Navsuite.Common.UI
 			return _panels.Find(panel => panel.Controls.Contains(control));
 		}
 
-		private SoftKeyPanel GetPanel(string panelName)
+		internal SoftKeyPanel GetPanel(string panelName)
 		{
 			SoftKeyPanel panel = _panels.Find(p => p.Name == panelName);
 			if (panel == null)
