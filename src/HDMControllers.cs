@@ -340,7 +340,7 @@ namespace Torrimex.Navsuite.UI
 		{
 			_menu.AddPanel("MainPanel");
 			
-            AddActionButton("MainPanel", "btnRetryMasterSelection", "Reread|Chart|Key", "CmapKeyUnavailable|RereadChartKey", (MultiChangedEventHandler)delegates[2]);
+            AddActionButton("MainPanel", "btnRereadChartKey", "Reread|Chart|Key", "CmapKeyUnavailable|RereadChartKey", (MultiChangedEventHandler)delegates[2]);
             AddActionButton("MainPanel", "btnRetryMasterSelection", "Retry|Master|Selection", "CmapKeyUnavailable|RetryMasterSelection", (MultiChangedEventHandler)delegates[0]);
 			// Evaluated each time the menu is built, so the chart manager button appears only if
 			// this node is the master at that moment.
