@@ -772,20 +772,18 @@ namespace Torrimex.Navsuite.UI
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.ContextPanel_btnDoAcquireTarget_ValueChangedEventHandler],
                     null, false); 
 
-                // Both Place VRM/EBL buttons share the name btnDoPlaceVRMEBL, and both Place Guard
-                // Zone buttons share btnDoPlaceGuardZone. Only the caption and handler index tell
-                // each pair apart.
+                // The second Place VRM/EBL and Place Guard Zone buttons carry a 2 in their names.
                 AddActionButton("ContextPanel", "btnDoPlaceVRMEBL", "Place|VRM/EBL1", string.Empty,
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.ContextPanel_btnDoPlaceVRMEBL1_ValueChangedEventHandler],
                     null, false); 
-                AddActionButton("ContextPanel", "btnDoPlaceVRMEBL", "Place|VRM/EBL2", string.Empty,
+                AddActionButton("ContextPanel", "btnDoPlaceVRMEBL2", "Place|VRM/EBL2", string.Empty,
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.ContextPanel_btnDoPlaceVRMEBL2_ValueChangedEventHandler],
                     null, false); 
 
                 AddActionButton("ContextPanel", "btnDoPlaceGuardZone", "Place|Guard Zone1", string.Empty,
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.ContextPanel_btnDoPlaceGuardZone1_ValueChangedEventHandler],
                     null, false); 
-                AddActionButton("ContextPanel", "btnDoPlaceGuardZone", "Place|Guard Zone2", string.Empty,
+                AddActionButton("ContextPanel", "btnDoPlaceGuardZone2", "Place|Guard Zone2", string.Empty,
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.ContextPanel_btnDoPlaceGuardZone2_ValueChangedEventHandler],
                     null, false); 
                 AddReturnButton("ContextPanel", "btnContextPanelReturn", "Return",
