@@ -493,6 +493,9 @@ namespace Torrimex.Navsuite.UI
 			if (sliderCanceledClickedDelegate != null)
 				btn.SliderCancelClicked += sliderCanceledClickedDelegate;
 
+			if (autoPopupCloseDelegate != null)
+				btn.PopupAutoClosed += autoPopupCloseDelegate;
+
             _menu.AddButton(panelName, btn, null, this.GetNextButtonLocation(panelName));
 		}
 
@@ -607,6 +610,9 @@ namespace Torrimex.Navsuite.UI
 
 			if (upDownButtonHeldOrMouseWheel != null)
 				btn.UpDownButtonHeld += upDownButtonHeldOrMouseWheel;
+
+			if (upDownAutoClosing != null)
+				btn.PopupAutoClosed += upDownAutoClosing;
 
 			// The location is set on the button itself and not passed to AddButton, unlike the
 			// toggle and slider helpers.

@@ -45,6 +45,11 @@ namespace Torrimex.Navsuite.Common.UI
 		public event EventHandler UpDownOKClicked;
 		public event EventHandler UpDownCancelClicked;
 		public event MultiChangedEventHandler UpDownButtonHeld;
+
+		/// <summary>
+		/// Raised when a popup closes itself because focus left it.
+		/// </summary>
+		public event EventHandler PopupAutoClosed;
 		#endregion
 
 		#region Constructors
@@ -593,7 +598,8 @@ namespace Torrimex.Navsuite.Common.UI
 		}
 
 		/// <summary>
-		/// Shows the popup beside the menu, on its left, level with the button.
+		/// Shows the popup beside the menu, on its left, level with the button. It closes itself,
+		/// raising PopupAutoClosed, when focus leaves it.
 		/// </summary>
 		private void OpenPopup(Form popup, int height)
 		{
@@ -604,8 +610,20 @@ namespace Torrimex.Navsuite.Common.UI
 			popup.ClientSize = new Size(popup.Width, height);
 			popup.Location = new Point(menuOrigin.X - popup.Width + _template.ChildrenPositionOffset.X,
 				Math.Max(screen.Top, Math.Min(buttonOrigin.Y + _template.ChildrenPositionOffset.Y, screen.Bottom - popup.Height)));
+			popup.Deactivate += delegate
+			{
+				if (_popup == popup)
+				{
+					ClosePopup();
+					if (PopupAutoClosed != null)
+					{
+						PopupAutoClosed(this, EventArgs.Empty);
+					}
+				}
+			};
 			_popup = popup;
 			popup.Show(FindForm());
+			popup.Activate();
 		}
 
 		private void ClosePopup()

@@ -649,7 +649,7 @@ namespace Torrimex.Navsuite.UI
                     (ValueChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_MouseDownEventHandler],
                     null,
                     (EventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_GotFocusEventHandler],
-                    (EventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_GotFocusEventHandler],
+                    (EventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_LostFocusEventHandler],
                     10);
                 AddReturnButton("MonitorZonesPanel", "btnMonitorZonesPanelReturn", "Return",
                     (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.MainPanel_btnMainPanelReturn_ValueChangedEventHandler],

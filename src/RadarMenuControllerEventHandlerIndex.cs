@@ -2,9 +2,9 @@ namespace Torrimex.Navsuite.UI
 {
 	/// <summary>
 	/// Positions of the radar menu handlers in the delegate list the host hands to
-	/// <see cref="RadarMenuController"/>: 182 members, in the order of their first use in
-	/// RadarMenuController.cs, numbered from zero, because the host fills its list in that order.
-	/// The regions follow the regions of that file. Append new members at the end: a member
+	/// <see cref="RadarMenuController"/>: 183 members, numbered from zero, because the host fills
+	/// its list in that order. The first 182 follow their first use in RadarMenuController.cs and
+	/// its regions; the last was appended later. Append new members at the end: a member
 	/// inserted in the middle would move every handler after it to another position.
 	/// </summary>
 	[System.Reflection.Obfuscation(Feature = "renaming")]
@@ -255,7 +255,11 @@ namespace Torrimex.Navsuite.UI
 		ContextMARPAPanel_btnDoCancelMARPATarget_ValueChangedEventHandler = 178,
 		ContextMARPAPanel_btnShowMARPAData_ValueChangedEventHandler = 179,
 		ContextMARPAPanel_btnShowCPAGraphic_ValueChangedEventHandler = 180,
-		ContextMARPAPanel_btnMARPAContextPanelReturn_ValueChangedEventHandler = 181
+		ContextMARPAPanel_btnMARPAContextPanelReturn_ValueChangedEventHandler = 181,
+		#endregion
+
+		#region Appended
+		MonitorZones_btnZoneSensitivity_LostFocusEventHandler = 182
 		#endregion
 	}
 }

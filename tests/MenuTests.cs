@@ -19,7 +19,7 @@ namespace Torrimex.Navsuite.UI.Tests
 		[InlineData(ApplicationMenu.Top, 9, "MainPanel", "btnAlarm", 8, null)]
 		[InlineData(ApplicationMenu.Charting, 136, "DistancePanel", "btnRangeBearing", 77, "Point to Point")]
 		[InlineData(ApplicationMenu.Sounder, 72, "RangeZoomSplitPanel", "btnAutoRange", 39, "Off")]
-		[InlineData(ApplicationMenu.Radar, 178, "ContextPanel", "btnDoPlaceVRMEBL2", 174, "")]
+		[InlineData(ApplicationMenu.Radar, 183, "ContextPanel", "btnDoPlaceVRMEBL2", 174, "")]
 		[InlineData(ApplicationMenu.Entertainment, 20, "CDMusicMainMenu", "btnShuffle", 5, "On")]
 		[InlineData(ApplicationMenu.AXISCamera, 12, "PanTiltZoomPanel", "btnZoomIn", 10, "")]
 		[InlineData(ApplicationMenu.USBCamera, 7, "MainPanel", "btnSetupInputs", 1, "")]

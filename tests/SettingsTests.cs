@@ -38,7 +38,7 @@ namespace Torrimex.Navsuite.UI.Tests
 		/// </summary>
 		private static void SafeDistanceAtTop()
 		{
-			MultiButton button = Menu(ApplicationMenu.Radar, 182).GetButton("MARPAOptionsPanel", "btnSafeDistance");
+			MultiButton button = Menu(ApplicationMenu.Radar, 183).GetButton("MARPAOptionsPanel", "btnSafeDistance");
 			Host.Press(button);
 			TrackBar slider = (TrackBar)Host.PopupControl(button, "sldValue");
 			slider.Value = slider.Maximum;
@@ -100,7 +100,7 @@ namespace Torrimex.Navsuite.UI.Tests
 
 		private static void MarpaButtons()
 		{
-			SoftKeyMenu radar = Menu(ApplicationMenu.Radar, 182);
+			SoftKeyMenu radar = Menu(ApplicationMenu.Radar, 183);
 			SoftKeyMenu charting = Menu(ApplicationMenu.Charting, 136);
 			Host.Report(string.Join(" ", radar.GetButton("MainPanel", "btnGoToMARPAPanel") != null, radar.GetButton("ContextPanel", "btnDoAcquireTarget") != null,
 				charting.GetButton("RadarSettingsPanel", "btnShowMARPADATA") != null));

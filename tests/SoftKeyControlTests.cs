@@ -13,7 +13,7 @@ namespace Torrimex.Navsuite.UI.Tests
 	/// </summary>
 	public class SoftKeyControlTests
 	{
-		private const int RADAR_COUNT = 182;
+		private const int RADAR_COUNT = 183;
 
 		private static SoftKeyMenu Menu(ApplicationMenu kind, ArrayList delegates)
 		{
@@ -175,6 +175,36 @@ namespace Torrimex.Navsuite.UI.Tests
 			Assert.InRange(held, 3, 100);
 			Assert.Equal(held, recorder.Calls.Count);
 			Assert.All(recorder.Calls, call => Assert.Equal("Down", call));
+		}
+
+		/// <summary>
+		/// Radar's guard zone sensitivity slider and zone range adjuster close their popup when
+		/// focus leaves it and report that through their LostFocus handlers; OK reports nothing.
+		/// </summary>
+		[Fact]
+		public void Popup_ClosesItselfWhenFocusLeavesAndReportsItThroughTheLostFocusHandler()
+		{
+			Recorder lost = new Recorder();
+			Recorder got = new Recorder();
+			ArrayList delegates = Host.Delegates(RADAR_COUNT, (int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_LostFocusEventHandler, (EventHandler)lost.Plain);
+			delegates[(int)RadarMenuControllerEventHandlerIndex.MonitorZones_btnZoneSensitivity_GotFocusEventHandler] = (EventHandler)got.Plain;
+			delegates[(int)RadarMenuControllerEventHandlerIndex.SetupZone1Panel_btnAdjustRange_LostFocusEventHandler] = (EventHandler)lost.Plain;
+			SoftKeyMenu menu = Menu(ApplicationMenu.Radar, delegates);
+			MultiButton slider = menu.GetButton("MonitorZonesPanel", "btnZoneSensitivity");
+			MultiButton upDown = menu.GetButton("SetupZone1Panel", "btnAdjustRange");
+
+			Host.Press(slider);
+			Host.Raise(slider.Popup, "OnDeactivate", EventArgs.Empty);
+			Assert.Null(slider.Popup);
+			Host.Press(upDown);
+			Host.Press(Host.PopupControl(upDown, "btnOK"));
+			Host.Press(upDown);
+			Host.Raise(upDown.Popup, "OnDeactivate", EventArgs.Empty);
+
+			Assert.Null(upDown.Popup);
+			Assert.Same(upDown, lost.LastSender);
+			Assert.Equal(new[] { "plain", "plain" }, lost.Calls);
+			Assert.Empty(got.Calls);
 		}
 
 		private static void Pump(int milliseconds)
