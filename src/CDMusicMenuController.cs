@@ -39,10 +39,10 @@ namespace Torrimex.Navsuite.UI
             Label lblRecordInstructions = new Label();
             lblRecordInstructions.Name = "lblRecordInstructions";
             // The label is a quarter of the menu height and centred vertically; for example a 200
-            // px menu gives a 50 px label at top + 75. It uses the menu size at this moment, so a
+            // px menu gives a 50 px label at y = 75. It uses the menu size at this moment, so a
             // later resize does not move it.
             lblRecordInstructions.Size = new Size(_menu.Width, (int)(_menu.Height * 0.25));
-            lblRecordInstructions.Location = new Point(0, _menu.Top + (_menu.Height - lblRecordInstructions.Height) / 2);
+            lblRecordInstructions.Location = new Point(0, (_menu.Height - lblRecordInstructions.Height) / 2);
             lblRecordInstructions.BackColor = Color.Black;
             lblRecordInstructions.ForeColor = Color.White;
             lblRecordInstructions.BorderStyle = System.Windows.Forms.BorderStyle.None;

@@ -688,9 +688,8 @@ namespace Torrimex.Navsuite.UI
             Label lblShowMARPADataPanel = new Label();
             lblShowMARPADataPanel.Name = "lblShowMARPADataPanelText";
             lblShowMARPADataPanel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.3));
-            // The y position is offset by _menu.Top, which the other full-width labels do not add.
             // This places the label 0.4 of the menu height below the menu's top edge.
-            lblShowMARPADataPanel.Location = new Point(0, _menu.Top + (int)(_menu.Height * 0.4));
+            lblShowMARPADataPanel.Location = new Point(0, (int)(_menu.Height * 0.4));
             lblShowMARPADataPanel.BackColor = Color.Black;
             lblShowMARPADataPanel.ForeColor = Color.White;
             lblShowMARPADataPanel.BorderStyle = BorderStyle.None;
@@ -713,9 +712,9 @@ namespace Torrimex.Navsuite.UI
             Label lblCancelMARPATargetPanel = new Label();
             lblCancelMARPATargetPanel.Name = "lblCancelMARPATargetPanelText";
             lblCancelMARPATargetPanel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-            // Centring is done with integer division and offset by _menu.Top. For example, a top
-            // of 10 and a height of 100 give a label 50 high at y = 10 + 25 = 35.
-            lblCancelMARPATargetPanel.Location = new Point(0, _menu.Top + (_menu.Height - lblCancelMARPATargetPanel.Height) / 2);
+            // Centring is done with integer division. For example, a height of 100 gives a label
+            // 50 high at y = 25.
+            lblCancelMARPATargetPanel.Location = new Point(0, (_menu.Height - lblCancelMARPATargetPanel.Height) / 2);
             lblCancelMARPATargetPanel.BackColor = Color.Black;
             lblCancelMARPATargetPanel.ForeColor = Color.White;
             lblCancelMARPATargetPanel.BorderStyle = BorderStyle.None;
@@ -735,7 +734,7 @@ namespace Torrimex.Navsuite.UI
             Label lblAcquireTargetPanel = new Label();
             lblAcquireTargetPanel.Name = "lblAcquireTargetPanelText";
             lblAcquireTargetPanel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-            lblAcquireTargetPanel.Location = new Point(0, _menu.Top + (_menu.Height - lblAcquireTargetPanel.Height) / 2);
+            lblAcquireTargetPanel.Location = new Point(0, (_menu.Height - lblAcquireTargetPanel.Height) / 2);
             lblAcquireTargetPanel.BackColor = Color.Black;
             lblAcquireTargetPanel.ForeColor = Color.White;
             lblAcquireTargetPanel.BorderStyle = BorderStyle.None;

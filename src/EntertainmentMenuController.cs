@@ -173,7 +173,7 @@ namespace Torrimex.Navsuite.UI
 			Label label = new Label();
 			label.Name = name;
 			label.Size = new Size( menuControl.Width, (int)( menuControl.Height * heightFactor ) );
-			label.Location = new Point( 0, menuControl.Top + ( menuControl.Height - label.Height ) / 2 );
+			label.Location = new Point( 0, ( menuControl.Height - label.Height ) / 2 );
 			label.BackColor = backColor;
 			label.ForeColor = foreColor;
 			label.BorderStyle = BorderStyle.None;

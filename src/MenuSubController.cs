@@ -207,9 +207,9 @@ namespace Torrimex.Navsuite.UI
 			System.Windows.Forms.Label lblNYI = new System.Windows.Forms.Label();
 			lblNYI.Name = "lblNYI";
 			// The label is 10% of the menu height and is centred vertically. For example, a 400 px
-			// menu gives a 40 px label at Top + 180.
+			// menu gives a 40 px label at y = 180.
 			lblNYI.Size = new System.Drawing.Size(_menu.Width, ((int)(_menu.Height * 0.1)));
-			lblNYI.Location = new System.Drawing.Point(0,	(_menu.Top + ((_menu.Height - lblNYI.Height) / 2)));
+			lblNYI.Location = new System.Drawing.Point(0,	((_menu.Height - lblNYI.Height) / 2));
 			lblNYI.BackColor = System.Drawing.Color.Red;
 			lblNYI.ForeColor = System.Drawing.Color.Yellow;
 			lblNYI.BorderStyle = System.Windows.Forms.BorderStyle.None;

@@ -106,11 +106,11 @@ namespace Torrimex.Navsuite.UI
             Label acquireTargetPanelTextLabel = new Label();
             acquireTargetPanelTextLabel.Name = "lblAcquireTargetPanelText";
             // The label takes the full menu width and half its height. The Location below centres
-            // it vertically: with a menu height of 200, the label is 100 high and sits at Top +
-            // (200 - 100) / 2 = Top + 50. The cast to int drops the fraction, so an odd height
+            // it vertically: with a menu height of 200, the label is 100 high and sits at y =
+            // (200 - 100) / 2 = 50. The cast to int drops the fraction, so an odd height
             // such as 201 gives a label 100 high.
             acquireTargetPanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-            acquireTargetPanelTextLabel.Location = new Point(0, _menu.Top + (_menu.Height - acquireTargetPanelTextLabel.Height) / 2);
+            acquireTargetPanelTextLabel.Location = new Point(0, (_menu.Height - acquireTargetPanelTextLabel.Height) / 2);
             acquireTargetPanelTextLabel.BackColor = Color.Black;
             acquireTargetPanelTextLabel.ForeColor = Color.White;
             acquireTargetPanelTextLabel.BorderStyle = BorderStyle.None;
@@ -337,7 +337,7 @@ namespace Torrimex.Navsuite.UI
                 Label floatingEBL1PanelTextLabel = new Label();
                 floatingEBL1PanelTextLabel.Name = "lblFloatingEBL1PanelText";
                 floatingEBL1PanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-                floatingEBL1PanelTextLabel.Location = new Point(0, _menu.Top + (_menu.Height - floatingEBL1PanelTextLabel.Height) / 2);
+                floatingEBL1PanelTextLabel.Location = new Point(0, (_menu.Height - floatingEBL1PanelTextLabel.Height) / 2);
                 floatingEBL1PanelTextLabel.BackColor = Color.Black;
                 floatingEBL1PanelTextLabel.ForeColor = Color.White;
                 floatingEBL1PanelTextLabel.BorderStyle = BorderStyle.None;
@@ -398,7 +398,7 @@ namespace Torrimex.Navsuite.UI
                 Label floatingEBL2PanelTextLabel = new Label();
                 floatingEBL2PanelTextLabel.Name = "lblFloatingEBL2PanelText";
                 floatingEBL2PanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-                floatingEBL2PanelTextLabel.Location = new Point(0, _menu.Top + (_menu.Height - floatingEBL2PanelTextLabel.Height) / 2);
+                floatingEBL2PanelTextLabel.Location = new Point(0, (_menu.Height - floatingEBL2PanelTextLabel.Height) / 2);
                 floatingEBL2PanelTextLabel.BackColor = Color.Black;
                 floatingEBL2PanelTextLabel.ForeColor = Color.White;
                 floatingEBL2PanelTextLabel.BorderStyle = BorderStyle.None;
@@ -450,7 +450,7 @@ namespace Torrimex.Navsuite.UI
                 Label setOffsetPanelTextLabel = new Label();
                 setOffsetPanelTextLabel.Name = "lblSetOffsetPanelText";
                 setOffsetPanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-                setOffsetPanelTextLabel.Location = new Point(0, _menu.Top + (_menu.Height - setOffsetPanelTextLabel.Height) / 2);
+                setOffsetPanelTextLabel.Location = new Point(0, (_menu.Height - setOffsetPanelTextLabel.Height) / 2);
                 setOffsetPanelTextLabel.BackColor = Color.Black;
                 setOffsetPanelTextLabel.ForeColor = Color.White;
                 setOffsetPanelTextLabel.BorderStyle = BorderStyle.None;
@@ -480,7 +480,7 @@ namespace Torrimex.Navsuite.UI
             Label cancelMARPATragetPanelTextLabel = new Label();
             cancelMARPATragetPanelTextLabel.Name = "lblCancelMARPATargetPanelText";
             cancelMARPATragetPanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-            cancelMARPATragetPanelTextLabel.Location = new Point(0, _menu.Top + (_menu.Height - cancelMARPATragetPanelTextLabel.Height) / 2);
+            cancelMARPATragetPanelTextLabel.Location = new Point(0, (_menu.Height - cancelMARPATragetPanelTextLabel.Height) / 2);
             cancelMARPATragetPanelTextLabel.BackColor = Color.Black;
             cancelMARPATragetPanelTextLabel.ForeColor = Color.White;
             cancelMARPATragetPanelTextLabel.BorderStyle = BorderStyle.None;
@@ -500,10 +500,10 @@ namespace Torrimex.Navsuite.UI
             Label showMARPADataPanelLabel = new Label();
             showMARPADataPanelLabel.Name = "lblShowMARPADataPanelText";
             // Unlike the other text labels, this one is 0.3 of the menu height and starts 0.4 of
-            // the way down, so it is not centred. With a height of 200 it is 60 high and spans Top
-            // + 80 to Top + 140, leaving the upper part of the panel for other content.
+            // the way down, so it is not centred. With a height of 200 it is 60 high and spans y
+            // = 80 to 140, leaving the upper part of the panel for other content.
             showMARPADataPanelLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.3));
-            showMARPADataPanelLabel.Location = new Point(0, _menu.Top + (int)(_menu.Height * 0.4));
+            showMARPADataPanelLabel.Location = new Point(0, (int)(_menu.Height * 0.4));
             showMARPADataPanelLabel.BackColor = Color.Black;
             showMARPADataPanelLabel.ForeColor = Color.White;
             showMARPADataPanelLabel.BorderStyle = BorderStyle.None;
