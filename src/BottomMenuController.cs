@@ -94,7 +94,7 @@ namespace Torrimex.Navsuite.UI
     {
       _buttons[0] = new MultiButton(new MultiButtonTemplate("Display|Select", ButtonState.Active, string.Empty, new Point(-1, -1)));
       _buttons[0].Size = Size.Empty;
-      _buttons[0].Name = "btnFav0";
+      _buttons[0].Name = "btnFav1";
       _buttons[0].KeyNormalBackgroundImage = "BottomMenuBtnSelectActiveUp";
       _buttons[0].KeyMouseDownBackgroundImage = "BottomMenuBtnSelectActiveDown";
       _buttons[0].KeyMouseHoverBackgroundImage = "BottomMenuBtnSelectSelected";
@@ -108,8 +108,8 @@ namespace Torrimex.Navsuite.UI
         key = PageDataController.PageKey + Convert.ToString(i + 1).PadLeft(2, '0');
         _buttons[i] = new MultiButton(new MultiButtonTemplate("Display|" + key, ButtonState.Active, String.Empty, new Point(-1, -1)));
         _buttons[i].Size = Size.Empty;
-        // Names follow the array index, as slot 0's btnFav0 does.
-        _buttons[i].Name = string.Format("btnFav{0}", i);
+        // Names follow the page number, as slot 0's btnFav1 does.
+        _buttons[i].Name = string.Format("btnFav{0}", i + 1);
       }
 
     }

@@ -15,7 +15,7 @@ namespace Torrimex.Navsuite.UI.Tests
 		[Theory]
 		[InlineData(ApplicationMenu.Page, 3, "MainPanel", "btnReturn", 0, "Page|Return")]
 		[InlineData(ApplicationMenu.ChangePane, 3, "MainPanel", "btnGotoSetup", 1, "ChangePane|Setup")]
-		[InlineData(ApplicationMenu.Bottom, 1, "MainPanel", "btnFav1", 0, "Display|Page02")]
+		[InlineData(ApplicationMenu.Bottom, 1, "MainPanel", "btnFav2", 0, "Display|Page02")]
 		[InlineData(ApplicationMenu.Top, 9, "MainPanel", "btnAlarm", 8, null)]
 		[InlineData(ApplicationMenu.Charting, 136, "DistancePanel", "btnRangeBearing", 77, "Point to Point")]
 		[InlineData(ApplicationMenu.Sounder, 72, "RangeZoomSplitPanel", "btnAutoRange", 39, "Off")]

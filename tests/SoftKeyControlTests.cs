@@ -286,8 +286,8 @@ namespace Torrimex.Navsuite.UI.Tests
 			Assert.Equal(new Point(4, 5), entertainment.GetButton("DVDMainMenu", "btnMenu").Location);
 			Assert.Equal(new Point(4, 455), entertainment.GetButton("RecordCDMenu", "btnReturn").Location);
 			Assert.Equal(new Size(104, 65), entertainment.GetButton("btnShuffle").Size);
-			Assert.Equal(theme.GetDimension(ThemeDimension.BottomMenuSpacer) + 2 * bottomStep, bottom.GetButton("btnFav2").Left);
-			Assert.Equal(bottom.GetButton("btnFav2").Top, bottom.GetButton("btnFav5").Top);
+			Assert.Equal(theme.GetDimension(ThemeDimension.BottomMenuSpacer) + 2 * bottomStep, bottom.GetButton("btnFav3").Left);
+			Assert.Equal(bottom.GetButton("btnFav3").Top, bottom.GetButton("btnFav6").Top);
 		}
 
 		[Fact]
