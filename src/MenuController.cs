@@ -373,25 +373,25 @@ namespace Torrimex.Navsuite.UI
 		
 		public override Torrimex.Navsuite.Common.UI.SoftKeyMenu GetMenu(System.Collections.ArrayList delegates)
 		{
-            MenuTextDomainDataPair[] koyData = null;
+            MenuTextDomainDataPair[] menuTextData = null;
 
 			_menu.AddPanel("MainPanel");
 
 			AddOnOffButton("MainPanel", "btnFullPane", "Display in|Full Pane|", (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[2], null, string.Empty, true);
 			AddOnOffButton("MainPanel", "btnCurrentPane", "Display in|Current Pane|", (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[2], null, string.Empty, true);
 
-            koyData = new MenuTextDomainDataPair[2];
-            koyData[0] = new MenuTextDomainDataPair("Auto", "Menu|Auto");
-            koyData[1] = new MenuTextDomainDataPair("On", "Menu|On");
+            menuTextData = new MenuTextDomainDataPair[2];
+            menuTextData[0] = new MenuTextDomainDataPair("Auto", "Menu|Auto");
+            menuTextData[1] = new MenuTextDomainDataPair("On", "Menu|On");
             
-            AddToggleButton("MainPanel", "btnControlPanel", "Menu", koyData, (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[0], null);
+            AddToggleButton("MainPanel", "btnControlPanel", "Menu", menuTextData, (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[0], null);
 			AddActionButton("MainPanel", "btnInstrumentsBar", "Show|Instruments|Bar", "ChangePane|InstrumentsBar", (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[0], null, false);
 
 			string[] paletteList = ThemeController.Instance.GetAvailableThemeList();
-            koyData = new MenuTextDomainDataPair[paletteList.Length];
+            menuTextData = new MenuTextDomainDataPair[paletteList.Length];
 			for ( int i=0; i<paletteList.Length; i++ )
-                koyData[ i ] = new MenuTextDomainDataPair( "_palette" + paletteList[ i ], "ChangePane|Palette|" + paletteList[ i ] );
-			AddValueButton("MainPanel", "btnPalette", "Palette|", koyData, (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[0], null);
+                menuTextData[ i ] = new MenuTextDomainDataPair( "_palette" + paletteList[ i ], "ChangePane|Palette|" + paletteList[ i ] );
+			AddValueButton("MainPanel", "btnPalette", "Palette|", menuTextData, (Torrimex.Navsuite.Common.UI.MultiChangedEventHandler)delegates[0], null);
 
 			/*
 			 * Since NS3.0 button was async type, add a return button to return to current pane manually without grabbing applunch focus

@@ -108,10 +108,10 @@ namespace Torrimex.Navsuite.UI
 		/// </summary>
 		private void SetUpButtonTemplates()
 		{
-			Point valueTextPositon	  = new Point(-1, -1);
+			Point valueTextPosition	  = new Point(-1, -1);
 			// The extra text starts at 65% of the button height and is truncated to an int. For
 			// example, a 60 px button puts it at y = 39.
-			Point additionalTextPositon = new Point(-1, (int)(_menu.ButtonSize.Height * 0.65));
+			Point additionalTextPosition = new Point(-1, (int)(_menu.ButtonSize.Height * 0.65));
 
 			_actionButtonTemplate = new MultiButtonTemplate();
 			_actionButtonTemplate.ButtonSize = _menu.ButtonSize;
@@ -122,8 +122,8 @@ namespace Torrimex.Navsuite.UI
 			_valueButtonTemplate.ChildrenPosition = MenuPosition.KEY_MENU_POSITION_LEFT;
 			_valueButtonTemplate.ChildrenPositionOffset = new Point(0, 0);
 			_valueButtonTemplate.ChildrenButtonSize = new Size(_menu.ButtonSize.Width, _menu.ButtonSize.Height);
-			_valueButtonTemplate.ButtonTextPosition = valueTextPositon;
-			_valueButtonTemplate.AdditionalButtonTextPosition = additionalTextPositon;
+			_valueButtonTemplate.ButtonTextPosition = valueTextPosition;
+			_valueButtonTemplate.AdditionalButtonTextPosition = additionalTextPosition;
 			_valueButtonTemplate.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 			_valueButtonTemplate.KeyAdditionalTextColorEnabled = "BtnAddTextColorDefaultActive";
 			_valueButtonTemplate.KeyNormalBackgroundImage = "RightMenuBtnValueActiveUp";
@@ -133,8 +133,8 @@ namespace Torrimex.Navsuite.UI
 			_toggleButtonTemplate = new MultiButtonTemplate();
 			_toggleButtonTemplate.Type = ButtonType.KEY_BUTTON_TYPE_TOGGLE;
 			_toggleButtonTemplate.ButtonSize = _menu.ButtonSize;
-			_toggleButtonTemplate.ButtonTextPosition = valueTextPositon;
-			_toggleButtonTemplate.AdditionalButtonTextPosition = additionalTextPositon;
+			_toggleButtonTemplate.ButtonTextPosition = valueTextPosition;
+			_toggleButtonTemplate.AdditionalButtonTextPosition = additionalTextPosition;
 			_toggleButtonTemplate.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 
 			_toggleButtonTemplate.KeyNormalBackgroundImage = "RightMenuBtnValueActiveUp";
@@ -145,8 +145,8 @@ namespace Torrimex.Navsuite.UI
 			_radioButtonTemplate = new MultiButtonTemplate();
 			_radioButtonTemplate.Type = ButtonType.KEY_BUTTON_TYPE_TOGGLE;
 			_radioButtonTemplate.ButtonSize = _menu.ButtonSize;
-			_radioButtonTemplate.ButtonTextPosition = valueTextPositon;
-			_radioButtonTemplate.AdditionalButtonTextPosition = additionalTextPositon;
+			_radioButtonTemplate.ButtonTextPosition = valueTextPosition;
+			_radioButtonTemplate.AdditionalButtonTextPosition = additionalTextPosition;
 			_radioButtonTemplate.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 
 			// Radio buttons share the toggle type but use the default images, not the value
@@ -159,8 +159,8 @@ namespace Torrimex.Navsuite.UI
 			_sliderTemplate = new MultiButtonTemplate();
 			_sliderTemplate.Type = ButtonType.KEY_BUTTON_TYPE_SLIDER;
             _sliderTemplate.ButtonSize = _menu.ButtonSize;
-            _sliderTemplate.ButtonTextPosition = valueTextPositon;
-            _sliderTemplate.AdditionalButtonTextPosition = additionalTextPositon;
+            _sliderTemplate.ButtonTextPosition = valueTextPosition;
+            _sliderTemplate.AdditionalButtonTextPosition = additionalTextPosition;
             _sliderTemplate.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 
 			_sliderTemplate.KeyNormalBackgroundImage = "RightMenuBtnValueActiveUp";
@@ -171,8 +171,8 @@ namespace Torrimex.Navsuite.UI
 			_upDownTemplate = new MultiButtonTemplate();
 			_upDownTemplate.Type = ButtonType.KEY_BUTTON_TYPE_UPDOWN;
 			_upDownTemplate.ButtonSize = _menu.ButtonSize;
-			_upDownTemplate.ButtonTextPosition = valueTextPositon;
-			_upDownTemplate.AdditionalButtonTextPosition = additionalTextPositon;
+			_upDownTemplate.ButtonTextPosition = valueTextPosition;
+			_upDownTemplate.AdditionalButtonTextPosition = additionalTextPosition;
 			_upDownTemplate.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 
 			_upDownTemplate.KeyNormalBackgroundImage = "RightMenuBtnValueActiveUp";
@@ -183,8 +183,8 @@ namespace Torrimex.Navsuite.UI
 			_upDownTemplateNoValue = new MultiButtonTemplate();
 			_upDownTemplateNoValue.Type = ButtonType.KEY_BUTTON_TYPE_UPDOWN;
 			_upDownTemplateNoValue.ButtonSize = _menu.ButtonSize;
-			_upDownTemplateNoValue.ButtonTextPosition = valueTextPositon;
-			_upDownTemplateNoValue.AdditionalButtonTextPosition = additionalTextPositon;
+			_upDownTemplateNoValue.ButtonTextPosition = valueTextPosition;
+			_upDownTemplateNoValue.AdditionalButtonTextPosition = additionalTextPosition;
 			_upDownTemplateNoValue.ButtonTextVerticalSpacing = BUTTON_TEXT_SPACING;
 
 			// Same as _upDownTemplate except for the images. It is chosen when the button does not

@@ -262,7 +262,7 @@ namespace Torrimex.Navsuite.UI
                 null);
 #endregion
 
-#region RaneBearingPanel
+#region RangeBearingPanel
             _menu.AddPanel("RangeBearingPanel");
             AddOnOffButton("RangeBearingPanel", "btnRangeRings", "Range|Rings|",
                 (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.RangeBearingPanel_btnRangeRings_ValueChangedEventHandler],
@@ -474,21 +474,18 @@ namespace Torrimex.Navsuite.UI
                 (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.CancelMARPATargetPanel_btnCancelAllTargets_ValueChangedEventHandler],
                 null, false);
 
-            // The variable name is spelled "Traget", but the control is named
-            // "lblCancelMARPATargetPanelText". Any lookup of this control by name must use the
-            // control name.
-            Label cancelMARPATragetPanelTextLabel = new Label();
-            cancelMARPATragetPanelTextLabel.Name = "lblCancelMARPATargetPanelText";
-            cancelMARPATragetPanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
-            cancelMARPATragetPanelTextLabel.Location = new Point(0, (_menu.Height - cancelMARPATragetPanelTextLabel.Height) / 2);
-            cancelMARPATragetPanelTextLabel.BackColor = Color.Black;
-            cancelMARPATragetPanelTextLabel.ForeColor = Color.White;
-            cancelMARPATragetPanelTextLabel.BorderStyle = BorderStyle.None;
-            cancelMARPATragetPanelTextLabel.TextAlign = ContentAlignment.MiddleCenter;
-            cancelMARPATragetPanelTextLabel.Font = new Font("Arial", 10);
+            Label cancelMARPATargetPanelTextLabel = new Label();
+            cancelMARPATargetPanelTextLabel.Name = "lblCancelMARPATargetPanelText";
+            cancelMARPATargetPanelTextLabel.Size = new Size(_menu.Width, (int)(_menu.Height * 0.5));
+            cancelMARPATargetPanelTextLabel.Location = new Point(0, (_menu.Height - cancelMARPATargetPanelTextLabel.Height) / 2);
+            cancelMARPATargetPanelTextLabel.BackColor = Color.Black;
+            cancelMARPATargetPanelTextLabel.ForeColor = Color.White;
+            cancelMARPATargetPanelTextLabel.BorderStyle = BorderStyle.None;
+            cancelMARPATargetPanelTextLabel.TextAlign = ContentAlignment.MiddleCenter;
+            cancelMARPATargetPanelTextLabel.Font = new Font("Arial", 10);
             textString = LT.Get("_cancelMARPATargetPanelText");
-            cancelMARPATragetPanelTextLabel.Text = textString.Replace("|", "\n");
-            _menu.AddControl("CancelMARPATargetPanel", cancelMARPATragetPanelTextLabel);
+            cancelMARPATargetPanelTextLabel.Text = textString.Replace("|", "\n");
+            _menu.AddControl("CancelMARPATargetPanel", cancelMARPATargetPanelTextLabel);
 
             AddReturnButton("CancelMARPATargetPanel", "btnCancelMARPATargetPanelReturn", "Return",
                 (MultiChangedEventHandler)delegates[(int)RadarMenuControllerEventHandlerIndex.CancelMARPATargetPanel_btnCancelMARPATargetPanelReturn_ValueChangedEventHandler],
