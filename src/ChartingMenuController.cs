@@ -26,8 +26,8 @@ namespace Torrimex.Navsuite.UI
         /// <param name="delegates">The arraylist of action delegates to attach to the buttons.</param>
         public override SoftKeyMenu GetMenu(ArrayList delegates)
         {
-            MenuTextDomainDataPair[] _menuTextDataPairs = null;
-            string _text = string.Empty;
+            MenuTextDomainDataPair[] menuTextDataPairs = null;
+            string text = string.Empty;
 
             // A missing "RadarMARPAEnabled" key gives a null string, which Convert.ToByte turns
             // into 0, so the MARPA buttons are left out. Text that is not a number throws
@@ -35,8 +35,8 @@ namespace Torrimex.Navsuite.UI
             // the whole menu from being built.
             Byte radarMARPAEnabled = Convert.ToByte(ConfigurationManager.AppSettings["RadarMARPAEnabled"]);
 
-            Size _smallPanelSize = _currentTheme.GetSize(ThemeSize.SmallPanelSize);
-            Font _smallBtnHeaderFontBlack = _currentTheme.GetFont("BtnTextFontMainDefault");
+            Size smallPanelSize = _currentTheme.GetSize(ThemeSize.SmallPanelSize);
+            Font smallBtnHeaderFontBlack = _currentTheme.GetFont("BtnTextFontMainDefault");
 
             /* **************************************************
              *  Context Menu
@@ -120,7 +120,7 @@ namespace Torrimex.Navsuite.UI
 
             // The order of these pairs sets the order in which the Chart View button cycles
             // through its values.
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("Ch.Planning"), 
                 new MenuTextDomainDataPair("Ch.Underway"),
                 new MenuTextDomainDataPair("Ch.Fishing"), 
@@ -129,7 +129,7 @@ namespace Torrimex.Navsuite.UI
                 };
             // No setting ID is passed here, so unlike the other value buttons this one is not tied
             // to a stored setting name.
-            AddValueButton("MainPanel", "btnChartView", "Chart|View|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[14], null);
+            AddValueButton("MainPanel", "btnChartView", "Chart|View|", menuTextDataPairs, (MultiChangedEventHandler)delegates[14], null);
 
             // The last argument is the setting name the on/off state is read from and written to.
             // Renaming it breaks the link to the stored value.
@@ -158,11 +158,11 @@ namespace Torrimex.Navsuite.UI
             lblMessageText.ForeColor = Color.White;
             lblMessageText.BorderStyle = BorderStyle.None;
             lblMessageText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblMessageText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelEditLockMessage");
+            lblMessageText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelEditLockMessage");
             // Translated texts mark line breaks with '|', which is turned into a newline here.
             // Button captions use the same '|' convention.
-            lblMessageText.Text = _text.Replace('|', '\n');
+            lblMessageText.Text = text.Replace('|', '\n');
             _menu.AddControl("EditLockMessage", lblMessageText);
 
             // Handler 1 is the shared Return used by most panels. Panels that need their own exit
@@ -218,13 +218,13 @@ namespace Torrimex.Navsuite.UI
 
             // The enum names become the displayed and stored values, so renaming an enum member
             // changes the text that is shown and the setting that is kept.
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair(VesselOffsetEnum.True.ToString()), 
                 new MenuTextDomainDataPair(VesselOffsetEnum.Relative.ToString())
             };
-            AddToggleButton("SettingsPanel", "btnVesselOffset", "Vessel|Offset|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[16], null, "VesselOffset");
+            AddToggleButton("SettingsPanel", "btnVesselOffset", "Vessel|Offset|", menuTextDataPairs, (MultiChangedEventHandler)delegates[16], null, "VesselOffset");
 
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair(Torrimex.Navsuite.SharedLocalModules.Orientation.NorthUp.ToString()), 
                 new MenuTextDomainDataPair(Torrimex.Navsuite.SharedLocalModules.Orientation.CourseUp.ToString()), 
                 new MenuTextDomainDataPair(Torrimex.Navsuite.SharedLocalModules.Orientation.HeadingUp.ToString())
@@ -233,7 +233,7 @@ namespace Torrimex.Navsuite.UI
                 "SettingsPanel",
                 "btnChartOrientation",
                 "Chart|Orientation|",
-                _menuTextDataPairs,
+                menuTextDataPairs,
                 (MultiChangedEventHandler)delegates[17],
                 null,
                 "Orientation");
@@ -242,11 +242,11 @@ namespace Torrimex.Navsuite.UI
             AddOnOffButton("SettingsPanel", "btnShowPredictor", "Predictor|Line|", (MultiChangedEventHandler)delegates[19], null, "PredictorLine");
             // The first argument is the caption and the second is the value from VesselGraphics
             // that is stored.
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("Boat", VesselGraphics.Boat.ToString()), 
                 new MenuTextDomainDataPair("Compass", VesselGraphics.Compass.ToString())
             };
-            AddToggleButton("SettingsPanel", "btnBoatSymbol", "Vessel|Symbol|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[20], null, "VesselGraphics");
+            AddToggleButton("SettingsPanel", "btnBoatSymbol", "Vessel|Symbol|", menuTextDataPairs, (MultiChangedEventHandler)delegates[20], null, "VesselGraphics");
             AddActionButton("SettingsPanel", "btnChartDetail", "Chart|Presentation", string.Empty, (MultiChangedEventHandler)delegates[5], null, false);
             base.AddActionButton("SettingsPanel", "btnSettingsPanelReturn", "Return", string.Empty, (MultiChangedEventHandler)delegates[1], null, true, true);
 
@@ -254,12 +254,12 @@ namespace Torrimex.Navsuite.UI
              *  Chart Detail Panel
              * ************************************ */
             _menu.AddPanel("ChartDetailPanel");
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair(ChartDetail.Basic.ToString()), 
                 new MenuTextDomainDataPair(ChartDetail.Standard.ToString()), 
                 new MenuTextDomainDataPair(ChartDetail.Detailed.ToString())
             };
-            AddValueButton("ChartDetailPanel", "btnChartDetail", "Chart|Detail|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[21], null, "ChartDetail");
+            AddValueButton("ChartDetailPanel", "btnChartDetail", "Chart|Detail|", menuTextDataPairs, (MultiChangedEventHandler)delegates[21], null, "ChartDetail");
             // One button is bound to two names joined by ';', so toggling it touches both of them.
             AddOnOffButton("ChartDetailPanel", "btnShadeSafeDepths", "Shade Safe|Depths|", (MultiChangedEventHandler)delegates[22], null, "TwoShades;SafeContour");
             // Handler indices are not in button order. This button uses 112, and Chart Text below
@@ -294,9 +294,9 @@ namespace Torrimex.Navsuite.UI
             lblCreateWaypointPanelText.ForeColor = Color.White;
             lblCreateWaypointPanelText.BorderStyle = BorderStyle.None;
             lblCreateWaypointPanelText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblCreateWaypointPanelText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextCreateWaypoint");
-            lblCreateWaypointPanelText.Text = _text.Replace('|', '\n');
+            lblCreateWaypointPanelText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextCreateWaypoint");
+            lblCreateWaypointPanelText.Text = text.Replace('|', '\n');
             _menu.AddControl("CreateWaypointPanel", lblCreateWaypointPanelText);
 
             base.AddActionButton("CreateWaypointPanel", "btnCreateWaypointPanelReturn", "Return", string.Empty, (MultiChangedEventHandler)delegates[88], null, true, true);
@@ -322,15 +322,15 @@ namespace Torrimex.Navsuite.UI
             lblCreateRoutePanelText.Name = "lblCreateRoutePanelText";
             // This label uses the theme's small panel size and sits at slot S1P9, which the theme
             // supplies, instead of being centred.
-            lblCreateRoutePanelText.Size = _smallPanelSize;
+            lblCreateRoutePanelText.Size = smallPanelSize;
             lblCreateRoutePanelText.Location = _currentTheme.GetLocation(ThemeLocation.S1P9);
             lblCreateRoutePanelText.BackColor = Color.Black;
             lblCreateRoutePanelText.ForeColor = Color.White;
             lblCreateRoutePanelText.BorderStyle = BorderStyle.None;
             lblCreateRoutePanelText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblCreateRoutePanelText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextCreateRoute_End");
-            lblCreateRoutePanelText.Text = _text.Replace('|', '\n');
+            lblCreateRoutePanelText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextCreateRoute_End");
+            lblCreateRoutePanelText.Text = text.Replace('|', '\n');
             _menu.AddControl("CreateRoutePanel", lblCreateRoutePanelText);
 
             // Finish calls handler 31 here, while EditRoutePanel's Finish calls 32.
@@ -363,9 +363,9 @@ namespace Torrimex.Navsuite.UI
             lblGoToCursorPanelText.ForeColor = Color.White;
             lblGoToCursorPanelText.BorderStyle = BorderStyle.None;
             lblGoToCursorPanelText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblGoToCursorPanelText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextGoToCursor");
-            lblGoToCursorPanelText.Text = _text.Replace('|', '\n');
+            lblGoToCursorPanelText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextGoToCursor");
+            lblGoToCursorPanelText.Text = text.Replace('|', '\n');
             _menu.AddControl("GoToCursorPanel", lblGoToCursorPanelText);
 
             // This panel is left with Cancel (handler 26), not with the shared Return.
@@ -390,11 +390,11 @@ namespace Torrimex.Navsuite.UI
             lblRadius.ForeColor = Color.White;
             lblRadius.BorderStyle = BorderStyle.None;
             lblRadius.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblRadius.Font = _smallBtnHeaderFontBlack;
+            lblRadius.Font = smallBtnHeaderFontBlack;
             // The text key is the literal "Radius:", unlike the "_panelText..." keys the other
             // panels use.
-            _text = LT.Get("Radius:");
-            lblRadius.Text = _text.Replace('|', '\n');
+            text = LT.Get("Radius:");
+            lblRadius.Text = text.Replace('|', '\n');
             _menu.AddControl("WarningZonePanel", lblRadius);
             base.AddActionButton("WarningZonePanel", "btnFinish", "Finish", string.Empty, (MultiChangedEventHandler)delegates[52], null, true, false);
 
@@ -404,70 +404,70 @@ namespace Torrimex.Navsuite.UI
             _menu.AddPanel("DistancePanel").ShowAlways = true;
 
             // The order of these pairs sets the toggle order of the Range & Bearing mode.
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("From Boat"), 
                 new MenuTextDomainDataPair("Point to Point")
                 };
 
-            AddToggleButton("DistancePanel", "btnRangeBearing", "Range &|Bearing|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[77], null, "RangeBearingMode");
+            AddToggleButton("DistancePanel", "btnRangeBearing", "Range &|Bearing|", menuTextDataPairs, (MultiChangedEventHandler)delegates[77], null, "RangeBearingMode");
             
             // The distance labels fill slots S1P5 to S1P9 in sequence. Each one needs its own
             // slot, or they draw on top of each other.
             Label lblDistancePanelText = new Label();
             lblDistancePanelText.Name = "lblDistancePanelText";
-            lblDistancePanelText.Size = _smallPanelSize;
+            lblDistancePanelText.Size = smallPanelSize;
             lblDistancePanelText.Location = _currentTheme.GetLocation(ThemeLocation.S1P5);
             lblDistancePanelText.BackColor = Color.Black;
             lblDistancePanelText.ForeColor = Color.White;
             lblDistancePanelText.BorderStyle = BorderStyle.None;
             lblDistancePanelText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblDistancePanelText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextDistance_FromBoat");
-            lblDistancePanelText.Text = _text.Replace('|', '\n');
+            lblDistancePanelText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextDistance_FromBoat");
+            lblDistancePanelText.Text = text.Replace('|', '\n');
             _menu.AddControl("DistancePanel", lblDistancePanelText);
 
             Label lblRangeText = new Label();
             lblRangeText.Name = "lblRangeText";
-            lblRangeText.Size = _smallPanelSize;
+            lblRangeText.Size = smallPanelSize;
             lblRangeText.Location = _currentTheme.GetLocation(ThemeLocation.S1P6);
             lblRangeText.BackColor = Color.Black;
             lblRangeText.ForeColor = Color.White;
             lblRangeText.BorderStyle = BorderStyle.None;
             lblRangeText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblRangeText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextDistance_Range");
-            lblRangeText.Text = _text.Replace('|', '\n');
+            lblRangeText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextDistance_Range");
+            lblRangeText.Text = text.Replace('|', '\n');
             _menu.AddControl("DistancePanel", lblRangeText);
 
             Label lblBearingToText = new Label();
             lblBearingToText.Name = "lblBearingToText";
-            lblBearingToText.Size = _smallPanelSize;
+            lblBearingToText.Size = smallPanelSize;
             lblBearingToText.Location = _currentTheme.GetLocation(ThemeLocation.S1P7);
             lblBearingToText.BackColor = Color.Black;
             lblBearingToText.ForeColor = Color.White;
             lblBearingToText.BorderStyle = BorderStyle.None;
             lblBearingToText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblBearingToText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextDistance_BearingTo");
-            lblBearingToText.Text = _text.Replace('|', '\n');
+            lblBearingToText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextDistance_BearingTo");
+            lblBearingToText.Text = text.Replace('|', '\n');
             _menu.AddControl("DistancePanel", lblBearingToText);
 
             Label lblBearingFromText = new Label();
             lblBearingFromText.Name = "lblBearingFromText";
-            lblBearingFromText.Size = _smallPanelSize;
+            lblBearingFromText.Size = smallPanelSize;
             lblBearingFromText.Location = _currentTheme.GetLocation(ThemeLocation.S1P8);
             lblBearingFromText.BackColor = Color.Black;
             lblBearingFromText.ForeColor = Color.White;
             lblBearingFromText.BorderStyle = BorderStyle.None;
             lblBearingFromText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblBearingFromText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextDistance_BearingFrom");
-            lblBearingFromText.Text = _text.Replace('|', '\n');
+            lblBearingFromText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextDistance_BearingFrom");
+            lblBearingFromText.Text = text.Replace('|', '\n');
             _menu.AddControl("DistancePanel", lblBearingFromText);
 
             Label lblTimeAtCruisingSpeedText = new Label();
             lblTimeAtCruisingSpeedText.Name = "lblTimeAtCruisingSpeedText";
-            lblTimeAtCruisingSpeedText.Size = _smallPanelSize;
+            lblTimeAtCruisingSpeedText.Size = smallPanelSize;
             // Slot S1P9 is also used by lblCreateRoutePanelText, but the two labels sit on
             // different panels.
             lblTimeAtCruisingSpeedText.Location = _currentTheme.GetLocation(ThemeLocation.S1P9);
@@ -475,9 +475,9 @@ namespace Torrimex.Navsuite.UI
             lblTimeAtCruisingSpeedText.ForeColor = Color.White;
             lblTimeAtCruisingSpeedText.BorderStyle = BorderStyle.None;
             lblTimeAtCruisingSpeedText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblTimeAtCruisingSpeedText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextDistance_TimeAtCruisingSpeed");
-            lblTimeAtCruisingSpeedText.Text = _text.Replace('|', '\n');
+            lblTimeAtCruisingSpeedText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextDistance_TimeAtCruisingSpeed");
+            lblTimeAtCruisingSpeedText.Text = text.Replace('|', '\n');
             _menu.AddControl("DistancePanel", lblTimeAtCruisingSpeedText);
 
             // Handler 87 is used instead of the shared Return.
@@ -490,7 +490,7 @@ namespace Torrimex.Navsuite.UI
 
             Label lblMoveWptText = new Label();
             lblMoveWptText.Name = "lblMoveWptText";
-            lblMoveWptText.Size = _smallPanelSize;
+            lblMoveWptText.Size = smallPanelSize;
             // This reuses slot S1P7, which lblBearingToText takes on the distance panel. They live
             // on different panels.
             lblMoveWptText.Location = _currentTheme.GetLocation(ThemeLocation.S1P7);
@@ -498,9 +498,9 @@ namespace Torrimex.Navsuite.UI
             lblMoveWptText.ForeColor = Color.White;
             lblMoveWptText.BorderStyle = BorderStyle.None;
             lblMoveWptText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblMoveWptText.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_panelTextMoveWpt");
-            lblMoveWptText.Text = _text.Replace('|', '\n');
+            lblMoveWptText.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_panelTextMoveWpt");
+            lblMoveWptText.Text = text.Replace('|', '\n');
             _menu.AddControl("MoveWptPanel", lblMoveWptText);
 
             base.AddActionButton("MoveWptPanel", "btnMoveWptPanelReturn", "Return", string.Empty, (MultiChangedEventHandler)delegates[1], null, true, true);
@@ -529,14 +529,14 @@ namespace Torrimex.Navsuite.UI
 
             // MenuTextDomainDataPair.Off is the shared Off entry. It is cycled after Transmit and
             // StandBy.
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("Transmit"), 
                 new MenuTextDomainDataPair("StandBy"),
                 MenuTextDomainDataPair.Off
             };
             // This is the only value button here with both a changed handler (108) and a clicked
             // handler (109).
-            AddValueButton("RadarSettingsPanel", "btnRadarOnOff", "Radar|Mode|", _menuTextDataPairs, (MultiChangedEventHandler)delegates[108], (MultiClickedEventHandler)delegates[109]);
+            AddValueButton("RadarSettingsPanel", "btnRadarOnOff", "Radar|Mode|", menuTextDataPairs, (MultiChangedEventHandler)delegates[108], (MultiClickedEventHandler)delegates[109]);
             // The five event handlers are taken from indices 28, 115, 116, 117 and 129, in the
             // order AddSliderButton expects. Swapping indices swaps behaviour without any compile
             // error.
@@ -578,13 +578,13 @@ namespace Torrimex.Navsuite.UI
              *  Adjust Radar Panel
              * ************************************ */
             _menu.AddPanel("AdjustRadarPanel");
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("Manual"),
                 new MenuTextDomainDataPair("Range Rider"),
                 new MenuTextDomainDataPair("Auto")
             };
             // This value button has no setting ID, so it holds no stored setting name.
-            AddValueButton("AdjustRadarPanel", "btnGainMode", "Gain Mode", _menuTextDataPairs,
+            AddValueButton("AdjustRadarPanel", "btnGainMode", "Gain Mode", menuTextDataPairs,
                 (MultiChangedEventHandler)delegates[90], null);
             // The Gain, Sea Clutter and Rain sliders share the same numeric arguments and differ
             // only in their handler indices and names.
@@ -608,14 +608,14 @@ namespace Torrimex.Navsuite.UI
                 (EventHandler)delegates[92],
                 (EventHandler)delegates[126],
                 10);
-            _menuTextDataPairs = new MenuTextDomainDataPair[] {
+            menuTextDataPairs = new MenuTextDomainDataPair[] {
                 new MenuTextDomainDataPair("Manual"),
                 new MenuTextDomainDataPair("Range Rider"),
                 new MenuTextDomainDataPair("Auto Harbor"),
                 new MenuTextDomainDataPair("Auto Offshore")
             };
             // Sea clutter offers four modes, while gain offers three.
-            AddValueButton("AdjustRadarPanel", "btnSeaClutterMode", "Sea Clutter|Mode|", _menuTextDataPairs,
+            AddValueButton("AdjustRadarPanel", "btnSeaClutterMode", "Sea Clutter|Mode|", menuTextDataPairs,
                 (MultiChangedEventHandler)delegates[94], null);
             AddSliderButton(
                 "AdjustRadarPanel",
@@ -694,9 +694,9 @@ namespace Torrimex.Navsuite.UI
             lblShowMARPADataPanel.ForeColor = Color.White;
             lblShowMARPADataPanel.BorderStyle = BorderStyle.None;
             lblShowMARPADataPanel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblShowMARPADataPanel.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_showMARPADataPanelText");
-            lblShowMARPADataPanel.Text = _text.Replace('|', '\n');
+            lblShowMARPADataPanel.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_showMARPADataPanelText");
+            lblShowMARPADataPanel.Text = text.Replace('|', '\n');
             _menu.AddControl("ShowMARPADataPanel", lblShowMARPADataPanel);
 
             AddActionButton("ShowMARPADataPanel", "btnHideMARPAData", "Hide|MARPA|Data", string.Empty, (MultiChangedEventHandler)delegates[83], null, false);
@@ -719,9 +719,9 @@ namespace Torrimex.Navsuite.UI
             lblCancelMARPATargetPanel.ForeColor = Color.White;
             lblCancelMARPATargetPanel.BorderStyle = BorderStyle.None;
             lblCancelMARPATargetPanel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lblCancelMARPATargetPanel.Font = _smallBtnHeaderFontBlack;
-            _text = LT.Get("_cancelMARPATargetPanelText");
-            lblCancelMARPATargetPanel.Text = _text.Replace('|', '\n');
+            lblCancelMARPATargetPanel.Font = smallBtnHeaderFontBlack;
+            text = LT.Get("_cancelMARPATargetPanelText");
+            lblCancelMARPATargetPanel.Text = text.Replace('|', '\n');
             _menu.AddControl("CancelMARPATargetPanel", lblCancelMARPATargetPanel);
 
             base.AddActionButton("CancelMARPATargetPanel", "btnCancelMARPATargetPanelReturn", "Return", string.Empty, (MultiChangedEventHandler)delegates[1], null, true, true);
@@ -742,8 +742,8 @@ namespace Torrimex.Navsuite.UI
 
             // A fixed Arial 10 font is used instead of the theme font the other labels take.
             lblAcquireTargetPanel.Font = new Font("Arial", 10);
-            _text = LT.Get("_acquireTargetPanelText");
-            lblAcquireTargetPanel.Text = _text.Replace('|', '\n');
+            text = LT.Get("_acquireTargetPanelText");
+            lblAcquireTargetPanel.Text = text.Replace('|', '\n');
             _menu.AddControl("AcquireMARPATargetPanel", lblAcquireTargetPanel);
 
             base.AddActionButton("AcquireMARPATargetPanel", "btnAcquireMARPATargetPanelReturn", "Return", string.Empty, (MultiChangedEventHandler)delegates[1], null, true, true);
