@@ -15,7 +15,7 @@ namespace Torrimex.Navsuite.UI
 		{
 			// The single Ok button uses handler index 0 and is placed at the theme's acknowledge
 			// location, not in the next slot.
-			AddActionButton( "MainPanel", "btnOk", "Ok", (string)null, (MultiChangedEventHandler)delegates[0], (MultiClickedEventHandler)null, false,
+			AddActionButton( "MainPanel", "btnOk", "Ok", null, (MultiChangedEventHandler)delegates[0], null, false,
 				_currentTheme.GetLocation( ThemeLocation.AcknowledgeButton ), true );
 			return _menu;
 		}

@@ -26,7 +26,7 @@ namespace Torrimex.Navsuite.UI
 			_menu.AddPanel("MainPanel");
 			
 			// Only delegates[0] is read here, so a list with one entry is enough.
-			AddActionButton("MainPanel" , "btnRetryMasterSelection" , "Retry|Master|Selection", "CmapKeyUnavailable|RetryMasterSelection", (MultiChangedEventHandler)delegates[0] , (MultiClickedEventHandler)null,false);			
+			AddActionButton("MainPanel" , "btnRetryMasterSelection" , "Retry|Master|Selection", "CmapKeyUnavailable|RetryMasterSelection", (MultiChangedEventHandler)delegates[0] , null,false);			
 
 			return _menu;
 		}
@@ -48,36 +48,36 @@ namespace Torrimex.Navsuite.UI
 			//add panel to contain controls
 			_menu.AddPanel("MainPanel");
 
-			AddActionButton("MainPanel" , "btnMenu" , "Menu", string.Empty , (MultiChangedEventHandler)delegates[4] , (MultiClickedEventHandler)null,false);
-			AddActionButton("MainPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , (MultiClickedEventHandler)null,false);
-			AddActionButton("MainPanel" , "btnStop" , "Stop" , string.Empty , (MultiChangedEventHandler)delegates[2] , (MultiClickedEventHandler)null,false);
+			AddActionButton("MainPanel" , "btnMenu" , "Menu", string.Empty , (MultiChangedEventHandler)delegates[4] , null,false);
+			AddActionButton("MainPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , null,false);
+			AddActionButton("MainPanel" , "btnStop" , "Stop" , string.Empty , (MultiChangedEventHandler)delegates[2] , null,false);
 			// Index 10 is the handler for this button, which opens DVDTransportPanel; the indices
 			// are not in button order, so check each one against the caller.
-			AddActionButton("MainPanel" , "btnTransportMenu" , "Forward/|Back" , string.Empty , (MultiChangedEventHandler)delegates[10] , (MultiClickedEventHandler)null,false);
-			AddActionButton("MainPanel" , "btnFullScreen" , "Full|Screen" , string.Empty , (MultiChangedEventHandler)delegates[5] , (MultiClickedEventHandler)null,false);
+			AddActionButton("MainPanel" , "btnTransportMenu" , "Forward/|Back" , string.Empty , (MultiChangedEventHandler)delegates[10] , null,false);
+			AddActionButton("MainPanel" , "btnFullScreen" , "Full|Screen" , string.Empty , (MultiChangedEventHandler)delegates[5] , null,false);
 
 			_menu.AddPanel("DVDTransportPanel");
-			AddActionButton("DVDTransportPanel" , "btnNext" , "Next" , string.Empty , (MultiChangedEventHandler)delegates[8] , (MultiClickedEventHandler)null,false);
-			AddActionButton("DVDTransportPanel" , "btnPrevious" , "Previous" , string.Empty , (MultiChangedEventHandler)delegates[9] , (MultiClickedEventHandler)null,false);
-			AddToggleButton("DVDTransportPanel" , "btnForward" , "Forward|" , (MenuTextDomainDataPair[])null , (MultiChangedEventHandler)delegates[6] , (MultiClickedEventHandler)null);
-			AddToggleButton("DVDTransportPanel" , "btnRewind" , "Rewind|" , (MenuTextDomainDataPair[])null , (MultiChangedEventHandler)delegates[7] , (MultiClickedEventHandler)null);
+			AddActionButton("DVDTransportPanel" , "btnNext" , "Next" , string.Empty , (MultiChangedEventHandler)delegates[8] , null,false);
+			AddActionButton("DVDTransportPanel" , "btnPrevious" , "Previous" , string.Empty , (MultiChangedEventHandler)delegates[9] , null,false);
+			AddToggleButton("DVDTransportPanel" , "btnForward" , "Forward|" , null , (MultiChangedEventHandler)delegates[6] , null);
+			AddToggleButton("DVDTransportPanel" , "btnRewind" , "Rewind|" , null , (MultiChangedEventHandler)delegates[7] , null);
 			// The same handler at index 1 (and index 2 for Stop) is shared with the main panel, so
 			// Play and Stop behave the same from either panel; changing one slot changes both.
-			AddActionButton("DVDTransportPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , (MultiClickedEventHandler)null,false);
-			AddActionButton("DVDTransportPanel" , "btnStop" , "Stop" , string.Empty , (MultiChangedEventHandler)delegates[2] , (MultiClickedEventHandler)null,false);
+			AddActionButton("DVDTransportPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , null,false);
+			AddActionButton("DVDTransportPanel" , "btnStop" , "Stop" , string.Empty , (MultiChangedEventHandler)delegates[2] , null,false);
 			// Index 11 is the only way back from the transport panel, so it must not be dropped
 			// from the list.
 			AddReturnButton("DVDTransportPanel" , "btnReturn" , "Return" , (MultiChangedEventHandler)delegates[11] , null);
 
 			_menu.AddPanel("CDPanel");
-			AddActionButton("CDPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , (MultiClickedEventHandler)null,false);
+			AddActionButton("CDPanel" , "btnPlay" , "Play" , string.Empty , (MultiChangedEventHandler)delegates[1] , null,false);
 			// Index 12 drives scrolling; index 3 later is Repeat, which sits apart from its CD
 			// neighbours at 12 and 13.
-			AddActionButton("CDPanel" , "btnScroll" , "Scroll" , string.Empty , (MultiChangedEventHandler)delegates[12] , (MultiClickedEventHandler)null,false);
-			AddActionButton("CDPanel" , "btnNext" , "Next" , string.Empty , (MultiChangedEventHandler)delegates[8] , (MultiClickedEventHandler)null,false);
-			AddActionButton("CDPanel" , "btnPrevious" , "Previous" , string.Empty , (MultiChangedEventHandler)delegates[9] , (MultiClickedEventHandler)null,false);
-			AddOnOffButton("CDPanel" , "btnShuffle" , "Random|" , (MultiChangedEventHandler)delegates[13] , (MultiClickedEventHandler)null);
-			AddOnOffButton("CDPanel" , "btnRepeat" , "Repeat|" , (MultiChangedEventHandler)delegates[3] , (MultiClickedEventHandler)null);
+			AddActionButton("CDPanel" , "btnScroll" , "Scroll" , string.Empty , (MultiChangedEventHandler)delegates[12] , null,false);
+			AddActionButton("CDPanel" , "btnNext" , "Next" , string.Empty , (MultiChangedEventHandler)delegates[8] , null,false);
+			AddActionButton("CDPanel" , "btnPrevious" , "Previous" , string.Empty , (MultiChangedEventHandler)delegates[9] , null,false);
+			AddOnOffButton("CDPanel" , "btnShuffle" , "Random|" , (MultiChangedEventHandler)delegates[13] , null);
+			AddOnOffButton("CDPanel" , "btnRepeat" , "Repeat|" , (MultiChangedEventHandler)delegates[3] , null);
 
 			_menu.AddPanel("NavScrollBar");
 			// Index 14 is cast to ScrollerValueChangedDelegate and index 15 to

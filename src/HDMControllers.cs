@@ -43,8 +43,8 @@ namespace Torrimex.Navsuite.UI
 			AddToggleButton("MainPanel", "btnDisplayWaypoint", "Display|Wpt|", yesNoTogglePair, (MultiChangedEventHandler)delegates[1]);
 			AddToggleButton("MainPanel", "btnDisplayNameOnChart", "Display|Name|", yesNoTogglePair, (MultiChangedEventHandler)delegates[2]);
 			AddToggleButton("MainPanel", "btnDisplayDepthTempOnChart", "Depth &|Temperature|", yesNoTogglePair, (MultiChangedEventHandler)delegates[3]);
-			AddActionButton("MainPanel", "btnFindWptOnChart", "Find Wpt|On Chart", (string)null, (MultiChangedEventHandler)delegates[4]);
-			AddActionButton("MainPanel", "btnShowRoutes", "Routes|Sharing|Waypoint", (string)null, (MultiChangedEventHandler)delegates[5]);
+			AddActionButton("MainPanel", "btnFindWptOnChart", "Find Wpt|On Chart", null, (MultiChangedEventHandler)delegates[4]);
+			AddActionButton("MainPanel", "btnShowRoutes", "Routes|Sharing|Waypoint", null, (MultiChangedEventHandler)delegates[5]);
 			AddDialogReturnButton((MultiChangedEventHandler)delegates[0],dialogKey);			
 			return _menu;
 		}
@@ -59,8 +59,8 @@ namespace Torrimex.Navsuite.UI
 		{
             // This dialog has no return button: slot 0 saves and slot 1 cancels, so the caller
             // supplies exactly those two handlers in that order.
-            base.AddActionButton("MainPanel", "btnCreateWpt", "Save Wpt", (string)null, (MultiChangedEventHandler)delegates[0], null, 0, false);
-            base.AddActionButton("MainPanel", "btnCancel", "Cancel", (string)null, (MultiChangedEventHandler)delegates[1], null, true, true);
+            base.AddActionButton("MainPanel", "btnCreateWpt", "Save Wpt", null, (MultiChangedEventHandler)delegates[0], null, 0, false);
+            base.AddActionButton("MainPanel", "btnCancel", "Cancel", null, (MultiChangedEventHandler)delegates[1], null, true, true);
 			return _menu;
 		}
 	}
@@ -77,13 +77,13 @@ namespace Torrimex.Navsuite.UI
 		{
 			MenuTextDomainDataPair[] yesNoTogglePair = null;
 
-			AddActionButton("MainPanel", "btnRouteDetails", "Route|Details", (string)null, (MultiChangedEventHandler)delegates[1]);
-			AddActionButton("MainPanel", "btnDeleteRoute", "Delete|Route", (string)null, (MultiChangedEventHandler)delegates[2]);
-			AddActionButton("MainPanel", "btnCopyRoute", "Copy|Route", (string)null, (MultiChangedEventHandler)delegates[3]);
+			AddActionButton("MainPanel", "btnRouteDetails", "Route|Details", null, (MultiChangedEventHandler)delegates[1]);
+			AddActionButton("MainPanel", "btnDeleteRoute", "Delete|Route", null, (MultiChangedEventHandler)delegates[2]);
+			AddActionButton("MainPanel", "btnCopyRoute", "Copy|Route", null, (MultiChangedEventHandler)delegates[3]);
 			yesNoTogglePair = MenuTextDomainDataPair.YesNoPair;
 			AddToggleButton("MainPanel", "btnDisplayRoute", "Display On|Chart|", yesNoTogglePair, (MultiChangedEventHandler)delegates[4]);
-			AddActionButton("MainPanel", "btnEditOnChart", "Edit On|Chart", (string)null, (MultiChangedEventHandler)delegates[5]);
-			AddActionButton("MainPanel", "btnFollowNow", "Follow|Now", (string)null, (MultiChangedEventHandler)delegates[6]);			
+			AddActionButton("MainPanel", "btnEditOnChart", "Edit On|Chart", null, (MultiChangedEventHandler)delegates[5]);
+			AddActionButton("MainPanel", "btnFollowNow", "Follow|Now", null, (MultiChangedEventHandler)delegates[6]);			
 			AddDialogReturnButton((MultiChangedEventHandler)delegates[0],dialogKey);			
 			return _menu;
 		}
@@ -383,7 +383,7 @@ namespace Torrimex.Navsuite.UI
         {   
 			// The order Album, Artist, Genre, Video is the order the View By handler in slot 1
 			// steps through.
-			MenuTextDomainDataPair[] viewByToggle = viewByToggle = new MenuTextDomainDataPair[4];
+			MenuTextDomainDataPair[] viewByToggle = new MenuTextDomainDataPair[4];
 			viewByToggle[0] = new MenuTextDomainDataPair("Album");
 			viewByToggle[1] = new MenuTextDomainDataPair("Artist");
 			viewByToggle[2] = new MenuTextDomainDataPair("Genre");
@@ -447,7 +447,7 @@ namespace Torrimex.Navsuite.UI
 
 			AddReturnButton("MainPanel", "btnReturn", "Return", (MultiChangedEventHandler)delegates[5]);
 					
-			((System.Windows.Forms.Control)_menu).Visible = true;
+			_menu.Visible = true;
 			// The control is made visible before the panel is selected and the theme applied, and
 			// the menu is returned only once all three have run.
 			_menu.SetCurrentPanel( "MainPanel" );

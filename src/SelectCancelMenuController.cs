@@ -15,8 +15,8 @@ namespace Torrimex.Navsuite.UI
 		{
 			// Select passes no dialog key, while Return passes dialogKey so the cancel button is
 			// tied to this dialog.
-			base.AddActionButton( "MainPanel", "btnOk", "Select", (string)null, (MultiChangedEventHandler)delegates[1], (MultiClickedEventHandler)null, 0, false );
-			base.AddActionButton( "MainPanel", "btnCancel", "Return", dialogKey, (MultiChangedEventHandler)delegates[0], (MultiClickedEventHandler)null, true, true );
+			base.AddActionButton( "MainPanel", "btnOk", "Select", null, (MultiChangedEventHandler)delegates[1], null, 0, false );
+			base.AddActionButton( "MainPanel", "btnCancel", "Return", dialogKey, (MultiChangedEventHandler)delegates[0], null, true, true );
 			return _menu;
 		}
 	}

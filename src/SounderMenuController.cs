@@ -185,7 +185,7 @@ namespace Torrimex.Navsuite.UI
                             (EventHandler)delegates[37],
                             (EventHandler)delegates[38],
                             10, true, true,
-                            (MultiChangedEventHandler)delegates[15], (EventHandler)null,
+                            (MultiChangedEventHandler)delegates[15], null,
                             true);
 
             AddUpDownButton("RangeZoomSplitPanel", "btnZoomRange", "Zoom|Range|", "Zoom Range", "Decrease", "Increase", false,
@@ -194,7 +194,7 @@ namespace Torrimex.Navsuite.UI
                             (EventHandler)delegates[48],
                             (EventHandler)delegates[49],
                             10, true, true,
-                            (MultiChangedEventHandler)delegates[17], (EventHandler)null,
+                            (MultiChangedEventHandler)delegates[17], null,
                             true);
 
             // Shallower comes before Deeper, the same order as Move Depth Line.
@@ -204,7 +204,7 @@ namespace Torrimex.Navsuite.UI
                             (EventHandler)delegates[50],
                             (EventHandler)delegates[51],
                             10, true, true,
-                            (MultiChangedEventHandler)delegates[19], (EventHandler)null,
+                            (MultiChangedEventHandler)delegates[19], null,
                             true);
 
             AddReturnButton("RangeZoomSplitPanel", "btnReturnRangeZoomSplitPanel", "Return", (MultiChangedEventHandler)delegates[20], null);
@@ -227,7 +227,7 @@ namespace Torrimex.Navsuite.UI
                             (EventHandler)delegates[62],
                             (EventHandler)delegates[63],
                             10, true, true,
-                            (MultiChangedEventHandler)delegates[60],(EventHandler)null,
+                            (MultiChangedEventHandler)delegates[60],null,
                             true);
 
             valuesArray = new MenuTextDomainDataPair[]{MenuTextDomainDataPair.Off,
@@ -241,11 +241,11 @@ namespace Torrimex.Navsuite.UI
             // of false.
             AddUpDownButton("DisplayPanel", "btnMoveDepthLine", "Move Depth|Line|", "Move Depth Line", "Shallower", "Deeper", false,
                             (MultiChangedEventHandler)delegates[25],
-                            (MultiClickedEventHandler)null,
+                            null,
                             (EventHandler)delegates[54],
                             (EventHandler)delegates[55],
                             10, true, true,
-                            (MultiChangedEventHandler)delegates[25], (EventHandler)null,
+                            (MultiChangedEventHandler)delegates[25], null,
                             false);
 
             AddReturnButton("DisplayPanel", "btnReturnDisplayPanel", "Return", (MultiChangedEventHandler)delegates[20], null);

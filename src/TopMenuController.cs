@@ -29,8 +29,8 @@ namespace Torrimex.Navsuite.UI
             // _skmTop
             //
             _menu.BackColor = Color.Black;
-            _menu.ButtonFont = (Font)null;
-            _menu.Location = new Point(((Int32)(0)), ((Int32)(0)));
+            _menu.ButtonFont = null;
+            _menu.Location = new Point(0, 0);
             _menu.MenuOrientation = MenuOrientation.Horizontal;
             _menu.Name = "_skmTop";
             _menu.Visible = true;
