@@ -31,9 +31,6 @@ namespace Torrimex.Navsuite.UI
 		public override SoftKeyMenu GetMenu( ArrayList delegates )
 		{
 			SoftKeyMenu menu = new SoftKeyMenu();
-			// Location, Name, Size and similar members are set through the Control view of the
-			// menu, while the menu-specific keys are set on the menu itself.
-			Control menuControl = menu;
 
 			menu.KeyDefaultButtonFontMain = "BtnTextFontMainDefault";
 			menu.KeyDefaultButtonFontValue = "BtnTextFontValueDefault";
@@ -42,23 +39,23 @@ namespace Torrimex.Navsuite.UI
 			menu.KeyDefaultButtonNormalBackgroundImage = "RightMenuBtnDefaultActiveUp";
 			menu.KeyDefaultButtonMouseDownBackgroundImage = "RightMenuBtnDefaultActiveDown";
 			menu.KeyDefaultPanelBackgroundImage = "RightMenuBkg";
-			menuControl.BackColor = Color.Black;
+			menu.BackColor = Color.Black;
 			menu.MenuSpacer = 5;
-			menuControl.Location = new Point( 0, 37 );
+			menu.Location = new Point( 0, 37 );
 			menu.MenuOrientation = MenuOrientation.Vertical;
-			menuControl.Name = "_skmRight";
-			menuControl.Visible = false;
+			menu.Name = "_skmRight";
+			menu.Visible = false;
 			menu.MenuLocation = new Point( 0, 0 );
-			menuControl.Size = new Size( 112, 523 );
+			menu.Size = new Size( 112, 523 );
 			// MenuSize must follow the control size, so changing the control size above also
 			// changes the area the menu lays out in.
-			menu.MenuSize = menuControl.Size;
+			menu.MenuSize = menu.Size;
 			menu.ButtonSize = new Size( 104, 65 );
 			menu.ButtonSpacing = 10;
 
 			// Places the Return button in the seventh slot, centred horizontally. With width 112,
 			// button 104x65, spacing 10 and spacer 5 this gives x = 4 and y = 5 + 6 * 75 = 455.
-			Point returnLocation = new Point( ( menuControl.Width - menu.ButtonSize.Width ) / 2,
+			Point returnLocation = new Point( ( menu.Width - menu.ButtonSize.Width ) / 2,
 				menu.MenuSpacer + 6 * ( menu.ButtonSize.Height + menu.ButtonSpacing ) );
 
 			#region Not implemented
@@ -169,11 +166,10 @@ namespace Torrimex.Navsuite.UI
 		/// </summary>
 		private static Label CreateMessageLabel( SoftKeyMenu menu, string name, double heightFactor, Color backColor, Color foreColor, string text )
 		{
-			Control menuControl = menu;
 			Label label = new Label();
 			label.Name = name;
-			label.Size = new Size( menuControl.Width, (int)( menuControl.Height * heightFactor ) );
-			label.Location = new Point( 0, ( menuControl.Height - label.Height ) / 2 );
+			label.Size = new Size( menu.Width, (int)( menu.Height * heightFactor ) );
+			label.Location = new Point( 0, ( menu.Height - label.Height ) / 2 );
 			label.BackColor = backColor;
 			label.ForeColor = foreColor;
 			label.BorderStyle = BorderStyle.None;
@@ -193,14 +189,13 @@ namespace Torrimex.Navsuite.UI
 			bool colorValueText, bool colorChoices, int selectedIndex, params string[] choices )
 		{
 			MultiButton button = new MultiButton();
-			Control buttonControl = button;
 			button.Type = type;
 			button.ChildrenPosition = MenuPosition.Left;
 			button.ChildrenButtonSize = new Size( menu.ButtonSize.Width, menu.ButtonSize.Height / 2 );
 			// An empty size leaves the button size to the menu.
-			buttonControl.Size = Size.Empty;
-			buttonControl.Name = name;
-			buttonControl.Text = text;
+			button.Size = Size.Empty;
+			button.Name = name;
+			button.Text = text;
 			button.ButtonTextPosition = new Point( -1, -1 );
 			button.ButtonTextVerticalSpacing = 1;
 			if ( colorValueText )

@@ -444,9 +444,8 @@ namespace Torrimex.Navsuite.UI
 		/// </summary>
 		protected void AddControl(string panelName, Control newControl, int buttonIndex)
 		{
-			Control ctl = newControl;
-			ctl.Location = GetButtonLocationByIndex(buttonIndex);
-			_menu.AddControl(panelName, ctl);
+			newControl.Location = GetButtonLocationByIndex(buttonIndex);
+			_menu.AddControl(panelName, newControl);
 		}
 
 		/// <summary>
