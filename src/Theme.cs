@@ -16,8 +16,12 @@ namespace Torrimex.Navsuite.UI
 	/// </summary>
 	public class Theme
 	{
+		/// <summary>
+		/// The Themes folder beside the program, which holds the theme files and their images.
+		/// </summary>
+		internal static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Themes");
+
 		private readonly string _name;
-		private readonly string _folder;
 		private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
 		private readonly Dictionary<string, Font> _fonts = new Dictionary<string, Font>();
 		private readonly Dictionary<string, Image> _images = new Dictionary<string, Image>();
@@ -28,8 +32,7 @@ namespace Torrimex.Navsuite.UI
 		public Theme(string name)
 		{
 			_name = name;
-			_folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Themes");
-			foreach (string line in File.ReadAllLines(Path.Combine(_folder, name + ".theme")))
+			foreach (string line in File.ReadAllLines(Path.Combine(Folder, name + ".theme")))
 			{
 				int equals = line.IndexOf('=');
 				if (line.TrimStart().StartsWith("#") || equals < 0)
@@ -106,7 +109,7 @@ namespace Torrimex.Navsuite.UI
 				return null;
 			if (!_images.TryGetValue(value, out image))
 			{
-				image = Image.FromFile(Path.Combine(_folder, value));
+				image = Image.FromFile(Path.Combine(Folder, value));
 				_images[value] = image;
 			}
 			return image;

@@ -28,11 +28,10 @@ namespace Torrimex.Navsuite.UI
 		/// </summary>
 		public string[] GetAvailableThemeList()
 		{
-			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Themes");
-			if (!Directory.Exists(folder))
+			if (!Directory.Exists(Theme.Folder))
 				return new string[0];
 
-			string[] files = Directory.GetFiles(folder, "*.theme");
+			string[] files = Directory.GetFiles(Theme.Folder, "*.theme");
 			string[] names = new string[files.Length];
 			for (int i = 0; i < files.Length; i++)
 			{

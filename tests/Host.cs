@@ -31,7 +31,7 @@ namespace Torrimex.Navsuite.UI.Tests
 		/// </summary>
 		public static void Press(Control control)
 		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+			Raise(control, "OnClick", EventArgs.Empty);
 		}
 
 		public static void Raise(Control control, string onEvent, EventArgs e)
